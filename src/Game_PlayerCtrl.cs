@@ -1,0 +1,977 @@
+using UnityEngine;
+using UnityEngine.UI;
+public partial class Game_PlayerCtrl : MonoBehaviour
+{
+	private int plid;
+	private int plhoko;
+	private bool pldash;
+	private int pldasht;
+	private int pldashstt;
+	private bool plbstep;
+	private bool plbstepg;
+	private int plbstepstt;
+	private bool pljump;
+	private int pljumpstt;
+	private int plairmc;
+	private int plairdt;
+	private int plattackn;
+	private bool plattackfg;
+	private int plattackt;
+	private int plattackid;
+	private bool plguard;
+	private int plguardstt;
+	private bool plsrec;
+	private int plsrect;
+	private int plshotc;
+	private int pldamagen;
+	private bool pldamagel;
+	private int pldamaget;
+	private int plreversalt;
+	private int plhitstopt;
+	private int plrknockbt;
+	private int plguardb;
+	private int plmoves;
+	private int plskillb;
+	private bool pldie;
+	private bool plwin;
+	private float plx;
+	private float ply;
+	private float plz;
+	private float plvx;
+	private float plvy;
+	private float plvz;
+	private float plcvx;
+	private float plcvy;
+	private float plcvz;
+	private int cmd_skill_last;
+	private int cmd_skill_time;
+	private int cmd_skill_ac;
+	private int cmd_dash_lc;
+	private int cmd_dash_rc;
+	private int cptarget;
+	private int cpwalk;
+	private float cpwalkpx;
+	private float cpwalkpz;
+	private int cpwalkt;
+	private int cpjumpv;
+	private int anic;
+	private bool anief;
+	private Color aniec;
+	private Sprite nullChr;
+	private Transform plTR;
+	private Game_PlayerBorn plpOB;
+	private Game_EffectABorn eapOB;
+	private Game_EffectBBorn ebpOB;
+	private Game_FinishJudge bgFJ;
+	private SoundManager soundM;
+	private int[,] plmutekia = new int[4,32];
+	private int[] btn_hojoc = new int[7];
+	private int[] cmd_hojoc = new int[21];
+	private int[] cmd_skill_list = new int[3];
+	public void ListUpdate()
+	{
+		if (Game_FinishJudge.gamef == 0 || Game_FinishJudge.gamef == 1 || Game_FinishJudge.gamef == 2)
+		{
+			// Velocity is rebuilt from scratch every frame; during hitstop or pause nothing adds
+			// to it, so the position step at the end leaves the fighter still.
+			plvx = 0f;
+			plvy = 0f;
+			plvz = 0f;
+			if (Game_FinishJudge.pausef <= -20)
+			{
+				// Controller values 0 to 3 are human pads and read input. 4 is the computer and
+				// anything else is scripted, so those never touch the command buffers.
+				if (0 <= Game_PlayerBorn.plctrl[plid] & Game_PlayerBorn.plctrl[plid] < 4)
+				{
+					var a = 0;
+					while (a < 7)
+					{
+						if (btn_hojoc[a] > 0)
+						{
+							btn_hojoc[a]--;
+						}
+						// The press is held for 9 frames so an action can still catch it a little
+						// after it happened.
+						if (Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 1, a])
+						{
+							btn_hojoc[a] = 9;
+						}
+						a++;
+					}
+					if (cmd_skill_time > 0)
+					{
+						cmd_skill_time--;
+					}
+					// After 12 frames without new input the whole history is cleared, so a combo
+					// must be entered within that time.
+					if (cmd_skill_time <= 0)
+					{
+						a = 0;
+						while (a < 3)
+						{
+							cmd_skill_list[a] = -1;
+							a++;
+						}
+					}
+					// Once the last recorded direction is let go, it may be recorded again.
+					// Otherwise holding it would fill the history with copies.
+					if ((cmd_skill_last == 0 && !Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 0, 0])
+						|| cmd_skill_last == 1 && !Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 0, 1]
+						|| cmd_skill_last == 2 && !Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 0, 2]
+						|| cmd_skill_last == 3 && !Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 0, 3])
+					{
+						cmd_skill_last = -1;
+					}
+					// A direction is recorded only when it is the only one of the four held and
+					// differs from the last one, so diagonals add nothing to the history.
+					if (Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 0, 0]
+						&& !Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 0, 1]
+						&& !Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 0, 2]
+						&& !Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 0, 3]
+						&& cmd_skill_last != 0)
+					{
+						cmd_skill_list[0] = cmd_skill_list[1];
+						cmd_skill_list[1] = cmd_skill_list[2];
+						cmd_skill_list[2] = 0;
+						cmd_skill_last = 0;
+						cmd_skill_time = 12;
+					}
+					if (Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 0, 1]
+						&& !Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 0, 0]
+						&& !Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 0, 2]
+						&& !Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 0, 3]
+						&& cmd_skill_last != 1)
+					{
+						cmd_skill_list[0] = cmd_skill_list[1];
+						cmd_skill_list[1] = cmd_skill_list[2];
+						cmd_skill_list[2] = 1;
+						cmd_skill_last = 1;
+						cmd_skill_time = 12;
+					}
+					if (Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 0, 2]
+						&& !Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 0, 0]
+						&& !Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 0, 1]
+						&& !Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 0, 3]
+						&& cmd_skill_last != 2)
+					{
+						cmd_skill_list[0] = cmd_skill_list[1];
+						cmd_skill_list[1] = cmd_skill_list[2];
+						cmd_skill_list[2] = 2;
+						cmd_skill_last = 2;
+						cmd_skill_time = 12;
+					}
+					if (Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 0, 3]
+						&& !Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 0, 0]
+						&& !Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 0, 1]
+						&& !Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 0, 2]
+						&& cmd_skill_last != 3)
+					{
+						cmd_skill_list[0] = cmd_skill_list[1];
+						cmd_skill_list[1] = cmd_skill_list[2];
+						cmd_skill_list[2] = 3;
+						cmd_skill_last = 3;
+						cmd_skill_time = 12;
+					}
+					// A button is only added when the two entries before it are directions. A
+					// button alone never enters the history, so the combos below can only match
+					// direction, direction, button.
+					if (Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 1, 4]
+						&& 0 <= cmd_skill_list[1] && cmd_skill_list[1] < 4
+						&& 0 <= cmd_skill_list[2] && cmd_skill_list[2] < 4)
+					{
+						cmd_skill_list[0] = cmd_skill_list[1];
+						cmd_skill_list[1] = cmd_skill_list[2];
+						cmd_skill_list[2] = 4;
+						cmd_skill_time = 12;
+					}
+					if (Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 1, 5]
+						&& 0 <= cmd_skill_list[1] && cmd_skill_list[1] < 4
+						&& 0 <= cmd_skill_list[2] && cmd_skill_list[2] < 4)
+					{
+						cmd_skill_list[0] = cmd_skill_list[1];
+						cmd_skill_list[1] = cmd_skill_list[2];
+						cmd_skill_list[2] = 5;
+						cmd_skill_time = 12;
+					}
+					if (Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 1, 6]
+						&& 0 <= cmd_skill_list[1] && cmd_skill_list[1] < 4
+						&& 0 <= cmd_skill_list[2] && cmd_skill_list[2] < 4)
+					{
+						cmd_skill_list[0] = cmd_skill_list[1];
+						cmd_skill_list[1] = cmd_skill_list[2];
+						cmd_skill_list[2] = 6;
+						cmd_skill_time = 12;
+					}
+					a = 0;
+					while (a < 21)
+					{
+						if (cmd_hojoc[a] > 0)
+						{
+							cmd_hojoc[a]--;
+						}
+						a++;
+					}
+					// The history is read oldest first. Pairs given in either order map to the
+					// same command index; e.g. 1,2,4 and 2,1,4 both set index 0.
+					switch (cmd_skill_list[0])
+					{
+						case 0:
+							switch (cmd_skill_list[1])
+							{
+								case 1:
+									switch (cmd_skill_list[2])
+									{
+										case 4:
+											cmd_hojoc[12] = 9;
+											// Clearing the matched button stops the same combo
+											// from firing again next frame while the history is
+											// still live.
+											cmd_skill_list[2] = -1;
+											break;
+										case 5:
+											cmd_hojoc[13] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+										case 6:
+											cmd_hojoc[14] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+									}
+									break;
+								case 2:
+									switch (cmd_skill_list[2])
+									{
+										case 4:
+											cmd_hojoc[6] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+										case 5:
+											cmd_hojoc[7] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+										case 6:
+											cmd_hojoc[8] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+									}
+									break;
+								case 3:
+									switch (cmd_skill_list[2])
+									{
+										case 4:
+											cmd_hojoc[9] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+										case 5:
+											cmd_hojoc[10] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+										case 6:
+											cmd_hojoc[11] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+									}
+									break;
+							}
+							break;
+						case 1:
+							switch (cmd_skill_list[1])
+							{
+								case 0:
+									switch (cmd_skill_list[2])
+									{
+										case 4:
+											cmd_hojoc[12] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+										case 5:
+											cmd_hojoc[13] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+										case 6:
+											cmd_hojoc[14] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+									}
+									break;
+								case 2:
+									switch (cmd_skill_list[2])
+									{
+										case 4:
+											cmd_hojoc[0] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+										case 5:
+											cmd_hojoc[1] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+										case 6:
+											cmd_hojoc[2] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+									}
+									break;
+								case 3:
+									switch (cmd_skill_list[2])
+									{
+										case 4:
+											cmd_hojoc[3] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+										case 5:
+											cmd_hojoc[4] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+										case 6:
+											cmd_hojoc[5] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+									}
+									break;
+							}
+							break;
+						case 2:
+							switch (cmd_skill_list[1])
+							{
+								case 0:
+									switch (cmd_skill_list[2])
+									{
+										case 4:
+											cmd_hojoc[6] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+										case 5:
+											cmd_hojoc[7] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+										case 6:
+											cmd_hojoc[8] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+									}
+									break;
+								case 1:
+									switch (cmd_skill_list[2])
+									{
+										case 4:
+											cmd_hojoc[0] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+										case 5:
+											cmd_hojoc[1] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+										case 6:
+											cmd_hojoc[2] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+									}
+									break;
+							}
+							break;
+						case 3:
+							switch (cmd_skill_list[1])
+							{
+								case 0:
+									switch (cmd_skill_list[2])
+									{
+										case 4:
+											cmd_hojoc[9] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+										case 5:
+											cmd_hojoc[10] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+										case 6:
+											cmd_hojoc[11] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+									}
+									break;
+								case 1:
+									switch (cmd_skill_list[2])
+									{
+										case 4:
+											cmd_hojoc[3] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+										case 5:
+											cmd_hojoc[4] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+										case 6:
+											cmd_hojoc[5] = 9;
+											cmd_skill_list[2] = -1;
+											break;
+									}
+									break;
+							}
+							break;
+						case 5:
+							if (cmd_skill_list[1] == 5 && cmd_skill_list[2] == 5)
+							{
+								cmd_hojoc[16] = 9;
+								// Clearing the oldest entry keeps a 5-5-5 sequence from matching
+								// again on the next frame.
+								cmd_skill_list[0] = -1;
+							}
+							break;
+					}
+					// Holding one of buttons 4 and 5 while the other is newly pressed counts as
+					// pressing both together, in either order.
+					if ((Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 0, 4]
+						&& Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 1, 5])
+						|| (Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 0, 5]
+						&& Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 1, 4]))
+					{
+						cmd_hojoc[15] = 9;
+					}
+					// Values of 500 and above mean a second tap of button 5 has been seen; values
+					// below 500 are the 12-frame window after a first tap.
+					if (cmd_skill_ac >= 500)
+					{
+						// 1012 counts down to 1000 and is then dropped to 0, so a third tap must
+						// come within 12 frames of the second.
+						if (cmd_skill_ac > 1000)
+						{
+							cmd_skill_ac--;
+						}
+						else
+						{
+							cmd_skill_ac = 0;
+						}
+						if (Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 1, 5])
+						{
+							if (cmd_skill_ac > 1000)
+							{
+								// A third tap while the count is still above 1000 triggers the
+								// same command as the 5-5-5 sequence.
+								cmd_hojoc[16] = 9;
+							}
+							cmd_skill_ac = 1012;
+						}
+					}
+					else
+					{
+						if (cmd_skill_ac > 0)
+						{
+							cmd_skill_ac--;
+						}
+						if (Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 1, 5])
+						{
+							// A tap inside the first window moves into the second window; a tap
+							// with no window open starts one.
+							if (cmd_skill_ac > 0)
+							{
+								cmd_skill_ac = 1012;
+							}
+							else
+							{
+								cmd_skill_ac = 12;
+							}
+						}
+					}
+					if (cmd_dash_lc > 0)
+					{
+						cmd_dash_lc--;
+					}
+					if (cmd_dash_rc > 0)
+					{
+						cmd_dash_rc--;
+					}
+					// A double tap needs two presses within 12 frames. If both direction windows
+					// are open, the more recent press (larger counter) picks which command fires,
+					// so a left-then-right input is not read as a double left.
+					if (Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 1, 2])
+					{
+						if (cmd_dash_lc > 0)
+						{
+							if (cmd_dash_rc > 0)
+							{
+								if (cmd_dash_lc > cmd_dash_rc)
+								{
+									cmd_hojoc[17] = 9;
+								}
+								else
+								{
+									cmd_hojoc[20] = 9;
+								}
+							}
+							else
+							{
+								cmd_hojoc[17] = 9;
+							}
+						}
+						else
+						{
+							if (cmd_dash_rc > 0)
+							{
+								cmd_hojoc[20] = 9;
+							}
+						}
+						// The window is reopened after the check so this press can pair with the
+						// next one.
+						cmd_dash_lc = 12;
+					}
+					if (Game_GetButton.btn[Game_PlayerBorn.plctrl[plid], 1, 3])
+					{
+						if (cmd_dash_rc > 0)
+						{
+							if (cmd_dash_lc > 0)
+							{
+								if (cmd_dash_rc > cmd_dash_lc)
+								{
+									cmd_hojoc[18] = 9;
+								}
+								else
+								{
+									cmd_hojoc[19] = 9;
+								}
+							}
+							else
+							{
+								cmd_hojoc[18] = 9;
+							}
+						}
+						else
+						{
+							if (cmd_dash_lc > 0)
+							{
+								cmd_hojoc[19] = 9;
+							}
+						}
+						cmd_dash_rc = 12;
+					}
+				}
+				if (plhitstopt > 0)
+				{
+					plhitstopt--;
+				}
+				if (plhitstopt <= 0)
+				{
+					// No one acts in game state 0, but physics, timers and drawing still run.
+					if (Game_FinishJudge.gamef != 0 && !pldie)
+					{
+						if (plwin)
+						{
+							PlayerWin();
+						}
+						else
+						{
+							if (0 <= Game_PlayerBorn.plctrl[plid] & Game_PlayerBorn.plctrl[plid] < 4)
+							{
+								PlayerPl();
+							}
+							else
+							{
+								if (Game_PlayerBorn.plctrl[plid] == 4)
+								{
+									PlayerCp();
+								}
+								else
+								{
+									PlayerSa();
+								}
+							}
+						}
+					}
+					if (pldie)
+					{
+						// A defeated fighter keeps falling under constant gravity. Its height is
+						// held at -512 so it does not drop without limit.
+						plcvy -= 0.1875f;
+						plvx += plcvx;
+						plvy += plcvy;
+						plvz += plcvz;
+						if (ply + plvy <= -512f)
+						{
+							ply = -512f - plvy;
+						}
+					}
+					else
+					{
+						// Gravity only pulls while airborne, not dashing and not attacking. During
+						// damage state 9 with timer 2 gravity is skipped, so the fighter stays
+						// level until it hits the wall.
+						if (!pldash && pljump && !plattackfg)
+						{
+							if (pldamagen == 0)
+							{
+								plcvy -= Game_PlayerBorn.pfjudash[plid];
+							}
+							else
+							{
+								if (pldamagen != 9 || pldamaget != 2)
+								{
+									plcvy -= 0.75f;
+								}
+							}
+						}
+						AttackCountDown();
+						if (Game_FinishJudge.gamef != 0)
+						{
+							// The skill gauge gains one point every 5 frames when plsrec is set
+							// and every 30 otherwise, capped at pfskillm.
+							plsrect++;
+							if (plsrec)
+							{
+								if (plsrect >= 5)
+								{
+									plsrect = 0;
+									Game_PlayerBorn.plskill[plid] = Mathf.Min(Game_PlayerBorn.plskill[plid] + 1, Game_PlayerBorn.pfskillm[plid]);
+									bgFJ.DrawGuage(plid + 4);
+								}
+							}
+							else
+							{
+								if (plsrect >= 30)
+								{
+									plsrect = 0;
+									Game_PlayerBorn.plskill[plid] = Mathf.Min(Game_PlayerBorn.plskill[plid] + 1, Game_PlayerBorn.pfskillm[plid]);
+									bgFJ.DrawGuage(plid + 4);
+								}
+							}
+						}
+						if (pldash)
+						{
+							pldasht++;
+							// Dust appears every 6 frames, but only when the fighter is near the
+							// floor.
+							if (pldasht % 6 == 1 && ply + plvy <= 32f)
+							{
+								ebpOB.EffectBBorn(new int[]{ - 1, 0, 3 }, plx, 0f, plz, 1, plid, - 1, 0, new float[]{ 0f, 0f, 0f, 0f, 0f });
+							}
+						}
+						if (pldashstt > 0)
+						{
+							pldashstt--;
+						}
+						if (plbstepstt > 0)
+						{
+							plbstepstt--;
+							if (plbstepstt <= 0)
+							{
+								PlayerBackStepVec();
+							}
+						}
+						if (pljumpstt > 0)
+						{
+							pljumpstt--;
+							if (pljumpstt <= 0)
+							{
+								if (0 <= Game_PlayerBorn.plctrl[plid] & Game_PlayerBorn.plctrl[plid] < 4)
+								{
+									PlayerPl_JumpVec();
+								}
+								else
+								{
+									if (Game_PlayerBorn.plctrl[plid] == 4)
+									{
+										PlayerCp_JumpVec();
+									}
+									else
+									{
+										PlayerSa_JumpVec();
+									}
+								}
+							}
+						}
+						if (plairdt > 0)
+						{
+							plairdt--;
+							// When the air dash timer runs out, the dash ends, so gravity applies
+							// again.
+							if (plairdt <= 0)
+							{
+								pldash = false;
+								pldasht = 0;
+							}
+						}
+						if (plguardstt > 0)
+						{
+							plguardstt--;
+							if (plguardstt <= 0)
+							{
+								if (!pljump)
+								{
+									plcvx = 0f;
+								}
+							}
+						}
+						// The damage timer only counts down in states 1 to 5. States 6 to 9 end on
+						// landing instead.
+						if (pldamaget > 0 && 1 <= pldamagen && pldamagen < 6)
+						{
+							pldamaget--;
+							if (pldamaget <= 0)
+							{
+								// A knocked-down fighter first spends 30 frames in state 1 before
+								// it can recover.
+								if (pldamagel)
+								{
+									soundM.sePlay(28, 0.075f * Title_ButtonCtrl.sevol);
+									pldamagen = 1;
+									pldamaget = 30;
+									if (!pljump)
+									{
+										plcvx = 0f;
+									}
+								}
+								else
+								{
+									if (pldamagen == 1)
+									{
+										// Getting up from state 1 opens a 4-frame reversal window.
+										// All combo counters against this fighter are also reset.
+										plreversalt = 4;
+									}
+									pldamagen = 0;
+									var a2 = 0;
+									while (a2 < 4)
+									{
+										Game_PlayerBorn.plhitcombo[a2, plid] = 0;
+										a2++;
+									}
+									if (!pljump)
+									{
+										plcvx = 0f;
+									}
+								}
+								pldamagel = false;
+							}
+							else
+							{
+								if (2 <= pldamagen && pldamagen < 6 && pldamaget % 5 == 0)
+								{
+									// The slide speed falls in steps of 1.5 every 5 frames, using
+									// integer division of pldamaget; e.g. pldamaget = 15 gives (3
+									// - 1) * 1.5 + 0.75 = 3.75, and 5 gives 0.75. The sign is
+									// opposite to plhoko, pushing the fighter backwards.
+									plcvx = - ((pldamaget / 5 - 1) * 1.5f + 0.75f) * plhoko;
+								}
+							}
+						}
+						if (plreversalt > 0)
+						{
+							plreversalt--;
+						}
+						if (plrknockbt < 0)
+						{
+							plrknockbt++;
+							// plrknockbt is counted up toward zero first, then turned into a push
+							// in the positive x direction; e.g. -11 becomes -10, giving 10 / 5 *
+							// 1.5 + 0.75 = 3.75 this frame.
+							plvx += - plrknockbt / 5 * 1.5f + 0.75f;
+						}
+						else
+						{
+							if (plrknockbt > 0)
+							{
+								plrknockbt--;
+								// Mirror of the branch above for a positive timer, so the push
+								// goes in the negative x direction and shrinks as the timer runs
+								// out.
+								plvx -= plrknockbt / 5 * 1.5f + 0.75f;
+							}
+						}
+						var a = 0;
+						while (a < 4)
+						{
+							var b = 0;
+							while (b < 32)
+							{
+								if (plmutekia[a, b] > 0)
+								{
+									plmutekia[a, b] -= 1;
+								}
+								b++;
+							}
+							a++;
+						}
+						if (plguardb > 0)
+						{
+							plguardb--;
+							// An effect appears every 4 frames but stops in the last 8 frames. The
+							// same rule applies to the two timers below.
+							if (plguardb % 4 == 0 && plguardb >= 8)
+							{
+								ebpOB.EffectBBorn(new int[]{ - 1, 4, 0 }, plx, ply, plz, 1, plid, - 1, 0, new float[]{ 0f, 0f, 0f, 0f, 0f });
+							}
+						}
+						if (plmoves > 0)
+						{
+							plmoves--;
+							if (plmoves % 4 == 0 && plmoves >= 8)
+							{
+								ebpOB.EffectBBorn(new int[]{ - 1, 4, 0 }, plx, ply, plz, 1, plid, - 1, 0, new float[]{ 0f, 0f, 0f, 0f, 0f });
+							}
+						}
+						if (plskillb > 0)
+						{
+							plskillb--;
+							if (plskillb % 4 == 0 && plskillb >= 8)
+							{
+								ebpOB.EffectBBorn(new int[]{ - 1, 4, 0 }, plx, ply, plz, 1, plid, - 1, 0, new float[]{ 0f, 0f, 0f, 0f, 0f });
+							}
+						}
+						plvx += plcvx;
+						plvy += plcvy;
+						plvz += plcvz;
+						// The arena is 180 units either side of the scroll centre.
+						if (plx + plvx < Game_FieldScrl.scrx - 180f)
+						{
+							plx = Game_FieldScrl.scrx - 180f;
+							// Damage state 9 with timer 2 bounces off the wall. Lowering the timer
+							// to 1 makes this happen only once. The old contribution is taken out
+							// of the velocity before the bounce is added, so they do not stack.
+							if (pldamagen == 9 && pldamaget == 2)
+							{
+								pldamaget--;
+								plvx -= plcvx;
+								plcvx = Game_PlayerBorn.pfwaspeed[plid];
+								plvx += plcvx;
+								plvy -= plcvy;
+								plcvy = 7.5f;
+								plvy += plcvy;
+							}
+							else
+							{
+								// Otherwise the fighter is pinned and may only move away from the
+								// edge.
+								plvx = Mathf.Max(plvx, 0f);
+							}
+						}
+						else
+						{
+							if (Game_FieldScrl.scrx + 180f < plx + plvx)
+							{
+								plx = Game_FieldScrl.scrx + 180f;
+								if (pldamagen == 9 && pldamaget == 2)
+								{
+									pldamaget--;
+									plvx -= plcvx;
+									plcvx = - Game_PlayerBorn.pfwaspeed[plid];
+									plvx += plcvx;
+									plvy -= plcvy;
+									plcvy = 7.5f;
+									plvy += plcvy;
+								}
+								else
+								{
+									plvx = Mathf.Min(plvx, 0f);
+								}
+							}
+						}
+						// Depth is kept between -80 and 80.
+						if (plz + plvz < -80f)
+						{
+							plz = - 80f;
+							plvz = Mathf.Max(plvz, 0f);
+						}
+						else
+						{
+							if (80f < plz + plvz)
+							{
+								plz = 80f;
+								plvz = Mathf.Min(plvz, 0f);
+							}
+						}
+						// A landing sound is chosen by priority: lying down first, then the
+						// character and attack cases, then the fighter's own sound.
+						if (pljump && ply + plvy <= 0f)
+						{
+							if (pldamagel)
+							{
+								soundM.sePlay(28, 0.075f * Title_ButtonCtrl.sevol);
+							}
+							else
+							{
+								if (Game_PlayerBorn.plchara[plid] == 39 && plattackn == 26)
+								{
+									soundM.sePlay(12, 0.075f * Title_ButtonCtrl.sevol);
+								}
+								else
+								{
+									if ((Game_PlayerBorn.plchara[plid] == 40
+										|| Game_PlayerBorn.plchara[plid] == 49)
+										&& plattackn == 26)
+									{
+										soundM.sePlay(61, 0.075f * Title_ButtonCtrl.sevol);
+									}
+									else
+									{
+										soundM.sePlay(Game_PlayerBorn.pfsound[plid, 0] + 4, 0.075f * Title_ButtonCtrl.sevol);
+									}
+								}
+							}
+							plbstep = false;
+							plbstepg = false;
+							pljump = false;
+							// Landing refills the air action count and removes all vertical
+							// motion.
+							plairmc = Game_PlayerBorn.pfamlimit[plid];
+							ply = 0f;
+							plvy = 0f;
+							plcvy = 0f;
+							if (pldamagen == 0)
+							{
+								if (plattackn == 0)
+								{
+									// A clean landing briefly blocks a new dash. A landing during
+									// an attack goes through AttackLandReset instead.
+									pldashstt = 5;
+								}
+								else
+								{
+									AttackLandReset();
+								}
+							}
+							else
+							{
+								// A fighter thrown into the air (states 6 to 9) either goes to the
+								// floor for 30 frames or recovers straight away on landing.
+								if (6 <= pldamagen & pldamagen < 10)
+								{
+									if (pldamagel)
+									{
+										pldamagen = 1;
+										pldamaget = 30;
+										plcvx = 0f;
+										plcvy = 0f;
+										plcvz = 0f;
+										ebpOB.EffectBBorn(new int[]{ - 1, 0, 3 }, plx - 12f, 0f, plz, 1, plid, - 1, 0, new float[]{ 0f, 0f, 0f, 0f, 0f });
+										ebpOB.EffectBBorn(new int[]{ - 1, 0, 3 }, plx + 12f, 0f, plz, 1, plid, - 1, 0, new float[]{ 0f, 0f, 0f, 0f, 0f });
+									}
+									else
+									{
+										pldamagen = 0;
+										var a1 = 0;
+										while (a1 < 4)
+										{
+											Game_PlayerBorn.plhitcombo[a1, plid] = 0;
+											a1++;
+										}
+										plcvx = 0f;
+										plcvy = 0f;
+										plcvz = 0f;
+									}
+									pldamagel = false;
+								}
+							}
+						}
+					}
+				}
+				plx += plvx;
+				ply += plvy;
+				plz += plvz;
+				// Coordinates are doubled and rounded so the sprite snaps to half-unit steps
+				// before scaling; e.g. plx = 10.3 gives Round(20.6) = 21, so 0.105. Screen y adds
+				// plz so deeper fighters draw higher, and z uses a far smaller scale so depth only
+				// sets draw order.
+				plTR.localPosition = new Vector3(Mathf.Round(plx * 2f) * 0.005f, Mathf.Round(ply * 2f + plz) * 0.005f, Mathf.Round(plz * 2f) * 0.00005f + 0.00001f);
+				Anime();
+			}
+		}
+	}
+}
