@@ -139,7 +139,7 @@ public class Game_FinishJudge : MonoBehaviour
             Game_PlayerBorn.pfjuheight[num] = int.Parse(csvCB.csvDatas[1][4]) * 2.5f + 17.5f;
             Game_PlayerBorn.pfjudash[num] = int.Parse(csvCB.csvDatas[1][5]) * 0.05f + 0.75f;
             Game_PlayerBorn.pfajheight[num] = int.Parse(csvCB.csvDatas[1][6]) * 2.5f + 17.5f;
-            Game_PlayerBorn.pfadtime[num] = int.Parse(csvCB.csvDatas[1][7]) * 2.0f + 25.0f;
+            Game_PlayerBorn.pfadtime[num] = (int)(int.Parse(csvCB.csvDatas[1][7]) * 2.0f + 25.0f);
             Game_PlayerBorn.pfamlimit[num] = int.Parse(csvCB.csvDatas[1][8]) + 1;
             for (int i = 0; i < 2; i++) Game_PlayerBorn.pfthreach[num, i] = int.Parse(csvCB.csvDatas[1][9 + i]) * 2.0f + 20.0f;
             // Rows 2 to 40 hold the 39 attacks, one row each. Row 0 is colour, sounds and frames,

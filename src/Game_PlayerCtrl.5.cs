@@ -19,7 +19,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour {
 
 		// Cleared every call, so only the victory branch lifts the back copies to sorting order
 		// 40. Every other state leaves them at 0.
-		aniief = false;
+		anief = false;
 
 		// アニメ色
 		switch (Game_PlayerBorn.ploline[plid]) {

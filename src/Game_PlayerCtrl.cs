@@ -64,10 +64,6 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 	private Game_EffectBBorn ebpOB;
 	private Game_FinishJudge bgFJ;
 	private SoundManager soundM;
-	private int[,] plmutekia = new int[4,32];
-	private int[] btn_hojoc = new int[7];
-	private int[] cmd_hojoc = new int[21];
-	private int[] cmd_skill_list = new int[3];
 	public void ListUpdate()
 	{
 		if (Game_FinishJudge.gamef == 0 || Game_FinishJudge.gamef == 1 || Game_FinishJudge.gamef == 2)
@@ -974,4 +970,16 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 			}
 		}
 	}
+
+	// TODO(helper): bodies
+	private void AttackCountDown() { }
+	private void AttackLandReset() { }
+	public void AttackHitReset() { }
+	public void AttackReachReset() { }
+	public void AttackReflectReset() { }
+	private void PlayerWin() { }
+	private void PlayerSa() { }
+	private void PlayerBackStepVec() { }
+	private void PlayerCp_JumpVec() { }
+	private void PlayerSa_JumpVec() { }
 }

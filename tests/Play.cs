@@ -1,0 +1,14 @@
+using System.IO;
+using UnityEngine;
+
+// The engine stand-in is one world per process: tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Starts the game through the host's scene table with a fresh PlayerPrefs folder.</summary>
+static class Play
+{
+    public static string NewPrefs() => Directory.CreateTempSubdirectory("prefs").FullName;
+
+    public static Runner Start(string scene, System.Action setup = null, RuntimePlatform platform = RuntimePlatform.LinuxPlayer, string prefs = null, int seed = 1)
+        => new Runner(scene, prefs ?? NewPrefs(), platform, seed, setup);
+}
