@@ -66,8 +66,8 @@ public static class Scenes
                 for (int i = 0; i < 32; i++)
                 {
                     s.bgmtrack[i] = AudioClip.Blank("bgm " + i, 60f);
-                    // The placeholder tracks loop but for the jingles after a bout.
-                    s.bgmloopf[i] = i < 20;
+                    // The placeholder tracks loop but for the result fanfare (24) and the boot jingle (31).
+                    s.bgmloopf[i] = i != 24 && i != 31;
                 }
                 s.setrack = new AudioClip[200];
                 for (int i = 0; i < 200; i++) s.setrack[i] = AudioClip.Blank("se " + i, 1f);

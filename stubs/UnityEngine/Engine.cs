@@ -37,6 +37,8 @@ namespace UnityEngine
             objects.Clear(); behaviours.Clear(); destroyQueue.Clear(); prefabs.Clear();
             pendingScene = null; frame = 0;
             Input.Clear();
+            Screen.width = 1000;
+            Screen.height = 600;
             PlayerPrefs.Reload();
             SceneManager.active = "";
         }
@@ -78,7 +80,6 @@ namespace UnityEngine
         /// <summary>Loads the first scene.</summary>
         public static void Start(string scene)
         {
-            SynchronizationContext.SetSynchronizationContext(context);
             SceneManager.LoadScene(scene);
             EndOfFrame();
         }
@@ -88,6 +89,8 @@ namespace UnityEngine
         {
             frame++;
             Input.BeginFrame();
+            SynchronizationContext outer = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(context);
             context.Pump();
             List<MonoBehaviour> now = behaviours.ToList();
             foreach (MonoBehaviour mb in now)
@@ -95,6 +98,7 @@ namespace UnityEngine
             foreach (MonoBehaviour mb in now)
                 if (mb.started && mb.enabled && !mb.destroyed && !mb.gameObject.destroyed) Run(mb.update, mb);
             EndOfFrame();
+            SynchronizationContext.SetSynchronizationContext(outer);
         }
 
         static void EndOfFrame()
