@@ -12,3 +12,17 @@ static class Play
     public static Runner Start(string scene, System.Action setup = null, RuntimePlatform platform = RuntimePlatform.LinuxPlayer, string prefs = null, int seed = 1)
         => new Runner(scene, prefs ?? NewPrefs(), platform, seed, setup);
 }
+
+static class RunnerKeys
+{
+    /// <summary>Presses the key every few frames until the scene loads; false if it never does.</summary>
+    public static bool PressUntil(this Runner run, KeyCode key, string scene, int frames = 20000, int every = 8)
+    {
+        for (int f = 0; f < frames; f += every)
+        {
+            run.Press(key);
+            if (run.Until("scene " + scene, every - 1)) return true;
+        }
+        return false;
+    }
+}
