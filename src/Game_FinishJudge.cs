@@ -712,7 +712,7 @@ public class Game_FinishJudge : MonoBehaviour
     /// ten consecutive characters, zone 5 uses 11, 22 and 33, and zone 6 uses only 44. Any other
     /// zone leaves every slot at -1.
     /// </summary>
-    private void StoryEnemyList(int zone)
+    public static void StoryEnemyList(int zone)
     {
         st_enemy = new int[] { -1, -1, -1, -1, -1, -1, -1, -1, -1, -1 };//指定:stenemy_zone
         switch(zone)
