@@ -971,15 +971,518 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 		}
 	}
 
-	// TODO(helper): bodies
-	private void AttackCountDown() { }
-	private void AttackLandReset() { }
-	public void AttackHitReset() { }
-	public void AttackReachReset() { }
-	public void AttackReflectReset() { }
-	private void PlayerWin() { }
-	private void PlayerSa() { }
-	private void PlayerBackStepVec() { }
-	private void PlayerCp_JumpVec() { }
-	private void PlayerSa_JumpVec() { }
+	/// <summary>
+	/// 攻撃の進行。plattackt を攻撃開始時の長さ（pfatlength）から1ずつ減らし、出の時間
+	/// （pfatborntime）になったフレームでその攻撃のエフェクトを出してコストを払い、0で攻撃を終える。
+	/// </summary>
+	private void AttackCountDown()
+	{
+		// 攻撃していない間はショットのタメを持ち越さない
+		if (plattackn == 0)
+		{
+			plshotc = 0;
+			return;
+		}
+		var chara = Game_PlayerBorn.plchara[plid];
+		var ctrl = Game_PlayerBorn.plctrl[plid];
+		// ↓→防でタメ（攻撃8）、攻で発射、防でキャンセルのショットを持つキャラ。発射は攻撃7
+		// （↓→攻）で、エフェクトBの溜め（種類0）と発射（種類1）が plshotc を読む。
+		var shotf = chara == 0 || chara == 11 || chara == 3 || chara == 14 || chara == 24 || chara == 32 || chara == 43 || chara == 46;
+		// タメ1段階のフレーム数。段階は0～3で、エツハルだけ20フレームごと
+		// （Game_EffectBCtrl の GetShotCharge()/20 と /30 に合わせる）
+		var shots = 30;
+		if (chara == 46)
+		{
+			shots = 20;
+		}
+		plattackt--;
+		// 長さ0で始まった攻撃（CPUの「無敵」などでその技がないとき）は出だしもなく下の0判定で終わる
+		var first = Game_PlayerBorn.pfatlength[plid, plattackn] > 0 && plattackt == Game_PlayerBorn.pfatlength[plid, plattackn] - 1;
+		//タメ中
+		if (shotf && plattackn == 8)
+		{
+			plshotc = Mathf.Min(plshotc + 1, shots * 3);
+			if (first)
+			{
+				//溜めの光（攻撃8が終わると消える）
+				ebpOB.EffectBBorn(new int[]{ chara, 0, 0 }, plx, ply, plz, plhoko, plid, plattackn, 1, new float[5]);
+			}
+			else if (0 <= ctrl && ctrl < 4)
+			{
+				// 出だしのフレームは技を出したボタンと重なるので見ない
+				if (Game_GetButton.btn[ctrl, 1, 6])
+				{
+					//防：キャンセル
+					plattackn = 0;
+					plattackfg = false;
+					plattackt = 0;
+					plshotc = 0;
+					ResetCol();
+					return;
+				}
+				if (Game_GetButton.btn[ctrl, 1, 5] && plattackt > Game_PlayerBorn.pfatborntime[plid, plattackn])
+				{
+					//攻：発射（出の時間まで飛ばす）
+					plattackt = Game_PlayerBorn.pfatborntime[plid, plattackn];
+				}
+			}
+		}
+		var kind = -1;
+		var idx = 0;
+		if (first || plattackt == Game_PlayerBorn.pfatborntime[plid, plattackn])
+		{
+			// エフェクトは（キャラ、種類、番号）。通常攻撃1～5は種類0～4（打撃、スラッシュ、突き、
+			// ローキック、ハンマー＝通常攻撃表の弱、強、対空、はらい、つかみ）で、弱と強は空中なら番号1。
+			// Ｐ－８４だけは種類0～4が自前の技なので、通常攻撃はどれも種類0（ショット）。
+			if (plattackn < 6)
+			{
+				kind = plattackn - 1;
+				if (chara == 33)
+				{
+					kind = 0;
+				}
+				if (pljump && plattackn <= 2)
+				{
+					idx = 1;
+				}
+			}
+			else
+			{
+				// 技は種類5から、ポーズ画面のコマンド表に載る順。空中版（17～25、27）は地上版と同じ
+				// 技、空で跳＋攻（26）は別の技。表にない技（移動だけの技など）はエフェクトを出さない。
+				var g = plattackn;
+				if ((17 <= g && g <= 25) || g == 27)
+				{
+					g -= 11;
+				}
+				var kbase = 5;
+				var order = new int[0];
+				switch (chara)
+				{
+					case 0:	//火炎波動、火柱突き、千連拳
+					case 11:
+						order = new int[]{ 7, 15, 16 };
+						break;
+					case 1:	//残像斬り、突風剣、高跳び斬り、回し斬り
+					case 12:
+						order = new int[]{ 7, 10, 13, 15 };
+						break;
+					case 2:	//タンポポショット、チェーンバイン、つむじ回転
+					case 13:
+						order = new int[]{ 7, 10, 15 };
+						break;
+					case 3:	//電流球、ボルトキック、サンダーキック（回り込みはなし）
+					case 14:
+						order = new int[]{ 7, 10, 26 };
+						break;
+					case 4:	//アイススピア、スノーストーム、フリーズボム
+					case 15:
+						order = new int[]{ 7, 13, 15 };
+						break;
+					case 5:	//漆黒刀、昇煙脚、踏みつけ蹴り（幻輪舞はなし）
+					case 16:
+						order = new int[]{ 7, 13, 26 };
+						break;
+					case 6:	//スティングキック、地表針、遠隔針、全方針
+					case 17:
+						order = new int[]{ 7, 10, 13, 15 };
+						break;
+					case 7:	//ステップエルボー、フラッシュコンボ、ネオンバルカン（バックローリングはなし）
+					case 18:
+						order = new int[]{ 7, 13, 16 };
+						break;
+					case 8:	//フォワードパンチ、ストレートエナジー、ナックルラッシュ、フラブシールド
+					case 19:
+						order = new int[]{ 7, 10, 13, 15 };
+						break;
+					case 9:	//小水流砲、大水流砲、噴水蹴り（受けの15から出る28）
+					case 20:
+						order = new int[]{ 7, 10, 28 };
+						break;
+					case 10:	//磁力脚、輪投げ、流星脚（瞬間移動はなし）
+					case 21:
+						order = new int[]{ 7, 10, 26 };
+						break;
+					case 22:	//クレセントスラッシュ
+						order = new int[]{ 13 };
+						break;
+					case 23:	//アローショット、ホライゾンアロー、ファリングアロー
+						order = new int[]{ 7, 10, 15 };
+						break;
+					case 24:	//エクステンドフレイムブリット、フリップバーニングナックル、リバースブレイズフット
+						order = new int[]{ 7, 10, 13 };
+						break;
+					case 25:	//流星刃、星邪刃、乱突き
+						order = new int[]{ 7, 10, 16 };
+						break;
+					case 26:	//回転虎襲、天昇虎襲、地降虎襲
+						order = new int[]{ 7, 13, 26 };
+						break;
+					case 27:	//ジャラシショット、ジャラシラッシュ、アキカゼアタック
+						order = new int[]{ 7, 13, 16 };
+						break;
+					case 28:	//雨降らし、雷落とし、雲隠れ
+						order = new int[]{ 10, 13, 15 };
+						break;
+					case 29:	//ヘアストライク、ヘアシャット（ヘアツイスターはなし）
+						order = new int[]{ 7, 10 };
+						break;
+					case 30:	//カンバンクラッシュ、カンバントラップ、スピニングカンバン
+						order = new int[]{ 7, 10, 16 };
+						break;
+					case 31:	//爆弾投げ、爆裂裏拳、爆風隠れ
+						order = new int[]{ 7, 10, 15 };
+						break;
+					case 32:	//プラズマボール、プラズマスピンキック、プラズマシールド
+						order = new int[]{ 7, 26, 16 };
+						break;
+					case 33:	//Ｘレーザー、Ｙレーザー、Ｚレーザー、ホールドブラスト（種類1から）
+						kbase = 1;
+						order = new int[]{ 7, 10, 13, 15 };
+						break;
+					case 34:	//アックスマーチ、フォーリバース、アックストルネード
+						order = new int[]{ 7, 10, 15 };
+						break;
+					case 35:	//円月斬り、残像鉈、鉈落とし（隼はなし）
+						order = new int[]{ 7, 10, 26 };
+						break;
+					case 36:	//ハリケーンプレス、タイフーンブロー、トルネードバリア
+						order = new int[]{ 10, 13, 15 };
+						break;
+					case 37:	//ビートプレス、リズミカルキック、アップテンポキック
+						order = new int[]{ 10, 13, 16 };
+						break;
+					case 38:	//シャボンショット、シャボンスプラッシュ、スプリンクラー
+						order = new int[]{ 7, 13, 15 };
+						break;
+					case 39:	//棒跳びタックル・棒跳び対空、棒打ちコンボ、大車輪キック、棒跳びホップ
+						order = new int[]{ 7, 13, 15, 26 };
+						break;
+					case 40:	//ハンマーサイクロン、ハンマーウェーブ、大車輪スマッシュ、ハンマープレス
+						order = new int[]{ 7, 10, 15, 26 };
+						break;
+					case 41:	//ハイウェイナックル、ホイールアタック（ドリフトアウェイはなし）
+						order = new int[]{ 7, 10 };
+						break;
+					case 42:	//フライングキック、ブロッカー3種（ヒーリングはなし）
+						order = new int[]{ 7, 10 };
+						break;
+					case 43:	//妖光破、鬼火召喚、鬼炎陣
+						order = new int[]{ 7, 10, 13 };
+						break;
+					case 44:	//ブリッキーキャノン、ストライク、ブレイズ、ラピッド
+						order = new int[]{ 7, 10, 15, 16 };
+						break;
+					case 45:	//分銅投げ、織空鎌、反鏡鎌、跳ね返し（37）
+						order = new int[]{ 7, 13, 15, 37 };
+						break;
+					case 46:	//レーザーショット、レーザーブラスト、サークルレイ
+						order = new int[]{ 7, 10, 15 };
+						break;
+					case 47:	//火炎断、燃昇砕、火降砕
+						order = new int[]{ 7, 15, 26 };
+						break;
+					case 48:	//ベーゴマダッシュ、ヨーヨースイング、フライングバンブー、オテダマアタック
+						order = new int[]{ 7, 10, 26, 16 };
+						break;
+					case 49:	//ハンドエナジー、ハンドタップ、ハンドプレス
+						order = new int[]{ 7, 15, 26 };
+						break;
+					case 50:	//ビットダッシュ、ビットドロップ、ビットスピン
+						order = new int[]{ 7, 13, 16 };
+						break;
+					case 51:	//ハンマーヘッド、サイクロンヘッド、ローテートアーム
+						order = new int[]{ 7, 13, 15 };
+						break;
+					case 52:	//フォトンフット、フォトンヘッド、ライジングフット、ファリングフット
+						order = new int[]{ 7, 10, 15, 26 };
+						break;
+					case 53:	//爆破ミサイル、貫通ミサイル、追尾ミサイル、連射ミサイル
+						order = new int[]{ 7, 10, 13, 16 };
+						break;
+					case 54:	//玄影破、降燕撃、旋風舞、猛棒撃
+						order = new int[]{ 7, 10, 15, 16 };
+						break;
+				}
+				// 同じ技の別入力は番号で分ける
+				switch (chara)
+				{
+					case 6:	//↓↑防・攻・跳＝近・中・遠距離
+					case 17:
+					case 38:
+					case 45:
+						if (12 <= g && g <= 14)
+						{
+							idx = 14 - g;
+							g = 13;
+						}
+						break;
+					case 28:	//雷落としは5本ずつの列が近・中・遠距離
+						if (12 <= g && g <= 14)
+						{
+							idx = (14 - g) * 5;
+							g = 13;
+						}
+						break;
+					case 42:	//↑→防・攻・跳＝アクションブロッカー、ステータスダウナー、スキルブロッカー
+						if (9 <= g && g <= 11)
+						{
+							idx = 11 - g;
+							g = 10;
+						}
+						break;
+					case 39:	//棒跳び対空は棒跳びタックルの番号1
+						if (g == 10)
+						{
+							idx = 1;
+							g = 7;
+						}
+						break;
+				}
+				// ↓↑攻長押しの続き（28～）は同じ技の2段目から
+				if ((chara == 7 || chara == 18 || chara == 8 || chara == 19 || chara == 27 || chara == 37 || chara == 39) && 28 <= g && g <= 31)
+				{
+					idx = g - 27;
+					g = 13;
+				}
+				// ネオンバルカンの空中版は下向きの番号4
+				if ((chara == 7 || chara == 18) && plattackn == 27)
+				{
+					idx = 4;
+				}
+				// タメ撃ちの発射はタメの段階が番号
+				if (shotf && g == 7)
+				{
+					idx = plshotc / shots;
+				}
+				var a = 0;
+				while (a < order.Length)
+				{
+					if (order[a] == g)
+					{
+						kind = kbase + a;
+					}
+					a++;
+				}
+			}
+		}
+		if (first)
+		{
+			// リーチ技（↓→攻）は出だしからリーチ判定（番号-1、反射フラグ2）を出しておく
+			if (kind == 5 && (chara == 5 || chara == 16 || chara == 8 || chara == 19 || chara == 10 || chara == 21 || chara == 25 || chara == 35 || chara == 42))
+			{
+				eapOB.EffectABorn(new int[]{ chara, kind, -1 }, plx, ply, plz, plhoko, plid, plattackn, 1, new float[5]);
+			}
+			// タメからの発射は発射の光（番号＝段階）
+			if (shotf && (plattackn == 7 || plattackn == 18) && plshotc > 0)
+			{
+				ebpOB.EffectBBorn(new int[]{ chara, 1, plshotc / shots }, plx, ply, plz, plhoko, plid, plattackn, 1, new float[5]);
+			}
+		}
+		if (plattackt == Game_PlayerBorn.pfatborntime[plid, plattackn])
+		{
+			Game_PlayerBorn.plskill[plid] = Mathf.Max(Game_PlayerBorn.plskill[plid] - Game_PlayerBorn.pfatcost[plid, plattackn], 0);
+			bgFJ.DrawGuage(plid + 4);
+			if (shotf && plattackn == 8)
+			{
+				// タメの出の時間で発射（攻撃7へ）。溜めた段階は plshotc のまま持っていく
+				if (Game_PlayerBorn.pfatlength[plid, 7] > 0)
+				{
+					CancelSkill();
+					plattackn = 7;
+					plattackt = Game_PlayerBorn.pfatlength[plid, plattackn];
+					plattackfg = Game_PlayerBorn.pfatfallguard[plid, plattackn];
+					plattackid = (plattackid + 1) % 32;
+					return;
+				}
+				plattackt = 0;
+			}
+			else if ((chara == 9 || chara == 20) && plattackn == 15)
+			{
+				// 噴水蹴りの受け：出の時間から消える時間まで受け状態（HitDamage で28へ）
+				hitf[0] = 2;
+			}
+			else if (kind != -1)
+			{
+				if (chara == 38 && kind == 6)
+				{
+					// シャボンスプラッシュは離れた所の泡（エフェクトB）が水しぶきを出す
+					ebpOB.EffectBBorn(new int[]{ chara, 0, idx }, plx, ply, plz, plhoko, plid, plattackn, 1, new float[5]);
+				}
+				else
+				{
+					eapOB.EffectABorn(new int[]{ chara, kind, idx }, plx, ply, plz, plhoko, plid, plattackn, 1, new float[5]);
+				}
+			}
+			if (shotf && (plattackn == 7 || plattackn == 18))
+			{
+				plshotc = 0;
+			}
+		}
+		if ((chara == 9 || chara == 20) && plattackn == 15 && plattackt == Game_PlayerBorn.pfatdietime[plid, plattackn])
+		{
+			hitf[0] = 1;
+		}
+		//攻撃終了
+		if (plattackt <= 0)
+		{
+			plattackn = 0;
+			plattackfg = false;
+			plattackt = 0;
+			ResetCol();
+		}
+	}
+
+	/// <summary>
+	/// 攻撃中の着地。攻撃を終え、普通の着地と同じくダッシュを5フレーム止める。
+	/// </summary>
+	private void AttackLandReset()
+	{
+		plattackn = 0;
+		plattackfg = false;
+		plattackt = 0;
+		ResetCol();
+		pldashstt = 5;
+	}
+
+	/// <summary>
+	/// 自分のエフェクトが当たったとき。攻撃は止めず（攻撃中に出し直すエフェクトがある）、攻撃IDだけ
+	/// 新しくして、出し直したエフェクトが同じ相手にもう一度当たれるようにする。
+	/// </summary>
+	public void AttackHitReset()
+	{
+		if (plattackn != 0)
+		{
+			plattackid = (plattackid + 1) % 32;
+		}
+	}
+
+	/// <summary>
+	/// リーチ判定（反射フラグ2）が敵に触れたとき。出の前なら残りの溜めを切り上げ、次のフレームで
+	/// 本命のエフェクトを出す。
+	/// </summary>
+	public void AttackReachReset()
+	{
+		if (plattackn != 0 && plattackt > Game_PlayerBorn.pfatborntime[plid, plattackn] + 1)
+		{
+			plattackt = Game_PlayerBorn.pfatborntime[plid, plattackn] + 1;
+		}
+	}
+
+	/// <summary>
+	/// 反鏡鎌（シキブの攻撃15、エフェクト種類7）が飛び道具を跳ね返したとき。HitDamage の
+	/// 噴水蹴り（9/20の15→28）と同じように、派生の攻撃37（跳ね返し）へつなぐ。
+	/// </summary>
+	public void AttackReflectReset()
+	{
+		if (plattackn == 15 && Game_PlayerBorn.pfatlength[plid, 37] > 0)
+		{
+			CancelSkill();
+			plattackn = 37;
+			plattackt = Game_PlayerBorn.pfatlength[plid, plattackn];
+			plattackfg = Game_PlayerBorn.pfatfallguard[plid, plattackn];
+			plattackid = (plattackid + 1) % 32;
+		}
+	}
+
+	/// <summary>
+	/// 勝者の操作。入力は読まずにダッシュとガードをやめ、地上で手が空いたら立ち止まって勝利の光
+	/// （Anime の plsrec の表示）を出す。出ている攻撃や空中の動きはそのまま終わらせる。
+	/// </summary>
+	private void PlayerWin()
+	{
+		if (pldash)
+		{
+			pldashstt = 5;
+		}
+		pldash = false;
+		pldasht = 0;
+		plguard = false;
+		if (!pljump && pldamagen == 0)
+		{
+			plcvx = 0f;
+			plcvz = 0f;
+			if (plattackn == 0)
+			{
+				plsrec = true;
+			}
+		}
+	}
+
+	/// <summary>
+	/// サンドバッグ（操作5）。自分からは何もしない。飛ばされている間の動きはそのままにして、
+	/// 地上で被弾中でなければその場に止まる。
+	/// </summary>
+	private void PlayerSa()
+	{
+		if (!pljump && pldamagen == 0)
+		{
+			pldash = false;
+			pldasht = 0;
+			plguard = false;
+			plcvx = 0f;
+			plcvz = 0f;
+		}
+	}
+
+	/// <summary>
+	/// バックステップの踏み切り（plbstepstt が0になったフレーム）。向きを変えずに後ろへ、ジャンプの
+	/// 半分の速さで低く跳ぶ。着地で plbstep、plbstepg、pljump が消える。plbstepg の間は
+	/// 打ち消しランク0の攻撃をさばける。
+	/// </summary>
+	private void PlayerBackStepVec()
+	{
+		plbstep = true;
+		plbstepg = true;
+		pljump = true;
+		plcvx = -plhoko * Game_PlayerBorn.pfruspeed[plid];
+		if (plmoves > 0)
+		{
+			plcvx = plcvx / 3f * 2f;
+		}
+		plcvy = Game_PlayerBorn.pfjuheight[plid] * Game_PlayerBorn.pfjudash[plid] / 2f;
+		plcvz = 0f;
+	}
+
+	/// <summary>
+	/// CPUのジャンプの踏み切り。PlayerPl_JumpVec と同じで、横の向きだけボタンでなく cpjumpv
+	/// （-1、0、1）から取る。
+	/// </summary>
+	private void PlayerCp_JumpVec()
+	{
+		//地上からは pfjuheight、空中からは pfajheight
+		if (!pljump)
+		{
+			plcvy = Game_PlayerBorn.pfjuheight[plid] * Game_PlayerBorn.pfjudash[plid];
+		}
+		else
+		{
+			plcvy = Game_PlayerBorn.pfajheight[plid] * Game_PlayerBorn.pfjudash[plid];
+		}
+		pljump = true;
+		plcvx = cpjumpv * Game_PlayerBorn.pfwaspeed[plid];
+		if (plmoves > 0)
+		{
+			plcvx = plcvx / 3f * 2f;
+		}
+		plcvz = 0f;
+	}
+
+	/// <summary>
+	/// サンドバッグのジャンプの踏み切り。PlayerPl_JumpVec と同じ高さで、横には動かない。
+	/// </summary>
+	private void PlayerSa_JumpVec()
+	{
+		if (!pljump)
+		{
+			plcvy = Game_PlayerBorn.pfjuheight[plid] * Game_PlayerBorn.pfjudash[plid];
+		}
+		else
+		{
+			plcvy = Game_PlayerBorn.pfajheight[plid] * Game_PlayerBorn.pfjudash[plid];
+		}
+		pljump = true;
+		plcvx = 0f;
+		plcvz = 0f;
+	}
 }
