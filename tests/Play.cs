@@ -11,6 +11,9 @@ static class Play
 
     public static Runner Start(string scene, System.Action setup = null, RuntimePlatform platform = RuntimePlatform.LinuxPlayer, string prefs = null, int seed = 1)
         => new Runner(scene, prefs ?? NewPrefs(), platform, seed, setup);
+
+    /// <summary>The title reads the key and option settings (defaults, or those saved in the folder).</summary>
+    public static void TitleKeys(string prefs = null) => Start("title", prefs: prefs).Wait(1);
 }
 
 static class RunnerKeys
