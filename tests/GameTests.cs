@@ -5,9 +5,9 @@ using Xunit;
 public class GameTests
 {
     /// <summary>Battle mode's statics as the mode-select screen sets them.</summary>
-    static Runner Battle(int humans, int fighters, bool teams = false, int seed = 1)
+    internal static Runner Battle(int humans, int fighters, bool teams = false, int seed = 1, string prefs = null)
     {
-        Play.TitleKeys();
+        Play.TitleKeys(prefs);
         Runner run = Play.Start(teams ? "ready_1" : "ready_0", () =>
         {
             Title_ButtonCtrl.comlevel = 2;
@@ -32,7 +32,7 @@ public class GameTests
         Input.SetKey(key, false);
     }
 
-    static void Fight(Runner run) => Assert.True(run.Until("text T_Message: ファイト！", 300));
+    internal static void Fight(Runner run) => Assert.True(run.Until("text T_Message: ファイト！", 300));
 
     [Fact]
     public void CpuAgainstCpuEndsWithAWinnerAndLeavesTheGame()
