@@ -1469,20 +1469,11 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 	}
 
 	/// <summary>
-	/// サンドバッグのジャンプの踏み切り。PlayerPl_JumpVec と同じ高さで、横には動かない。
+	/// サンドバッグのジャンプの踏み切り。CPUと同じ高さで、横には動かない。
 	/// </summary>
 	private void PlayerSa_JumpVec()
 	{
-		if (!pljump)
-		{
-			plcvy = Game_PlayerBorn.pfjuheight[plid] * Game_PlayerBorn.pfjudash[plid];
-		}
-		else
-		{
-			plcvy = Game_PlayerBorn.pfajheight[plid] * Game_PlayerBorn.pfjudash[plid];
-		}
-		pljump = true;
-		plcvx = 0f;
-		plcvz = 0f;
+		cpjumpv = 0;
+		PlayerCp_JumpVec();
 	}
 }
