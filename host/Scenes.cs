@@ -114,6 +114,8 @@ public static class Scenes
                 break;
             case "tour":
                 Add<Tour_ButtonCtrl>("backg");
+                // The bracket's eight entries stand in a row: the cursors go under the two of the next bout.
+                for (int i = 0; i < 8; i++) new GameObject("Icon_" + i).transform.position = new Vector3(-1.4f + 0.4f * i, -0.3f, 0f);
                 break;
             case "result_0":
             case "result_1":
