@@ -216,7 +216,6 @@ namespace UnityEngine
 
         public static bool GetKey(KeyCode k) => held.Contains(k);
         public static bool GetKeyDown(KeyCode k) => held.Contains(k) && !before.Contains(k);
-        public static bool GetKeyUp(KeyCode k) => !held.Contains(k) && before.Contains(k);
         public static bool anyKey => held.Count > 0 || mouse;
         public static bool anyKeyDown => held.Any(k => !before.Contains(k)) || GetMouseButtonDown(0);
         public static bool GetMouseButton(int b) => b == 0 && mouse;
@@ -249,7 +248,6 @@ namespace UnityEngine
         public static bool HasKey(string key) => values.ContainsKey(key);
         public static int GetInt(string key, int defaultValue = 0) => values.TryGetValue(key, out string v) && int.TryParse(v, out int i) ? i : defaultValue;
         public static void SetInt(string key, int value) => values[key] = value.ToString();
-        public static void DeleteKey(string key) => values.Remove(key);
         public static void Save()
         {
             Directory.CreateDirectory(Folder);

@@ -138,8 +138,8 @@ namespace UnityEngine
         Transform parentTR;
         internal readonly List<Transform> children = new List<Transform>();
         public Vector3 localPosition;
-        public Quaternion localRotation = Quaternion.identity;
-        public Vector3 localScale = Vector3.one;
+        public Quaternion localRotation;
+        public Vector3 localScale = new Vector3(1f, 1f, 1f);
 
         /// <summary>The stand-in places a child by adding offsets; rotation and scale do not move it.</summary>
         public Vector3 position
@@ -152,8 +152,6 @@ namespace UnityEngine
             get => localRotation;
             set => localRotation = value;
         }
-        public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-        public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
         public Transform parent { get => parentTR; set => SetParent(value, true); }
         public Transform root => parentTR == null ? this : parentTR.root;
         public int childCount => children.Count;
@@ -195,7 +193,7 @@ namespace UnityEngine
     public class SpriteRenderer : Behaviour
     {
         public Sprite sprite;
-        public Color color = Color.white;
+        public Color color = new Color(1f, 1f, 1f);
         public bool flipX, flipY;
         public int sortingOrder;
     }
@@ -224,7 +222,7 @@ namespace UnityEngine
     {
         public static Collider2D OverlapPoint(Vector2 point, int layerMask = -1)
         {
-            foreach (GameObject o in Engine.objects.ToList())
+            foreach (GameObject o in Engine.objects)
             {
                 if (o.destroyed || o.prefab || ((1 << o.layer) & layerMask) == 0) continue;
                 foreach (Component c in o.components)
@@ -299,8 +297,6 @@ namespace UnityEngine.UI
     public class Text : Behaviour
     {
         string value = "";
-        public Color color = Color.white;
-        public int fontSize = 14;
 
         /// <summary>Every change is recorded as a "text OBJECT: value" event.</summary>
         public string text
@@ -314,6 +310,4 @@ namespace UnityEngine.UI
             }
         }
     }
-
-    public class Button : Behaviour { }
 }
