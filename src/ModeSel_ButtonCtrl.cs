@@ -367,13 +367,14 @@ public class ModeSel_ButtonCtrl : MonoBehaviour {
 				}
 				break;
 			case 4: //トーナメント：pはエントリー2pに入り、残りはCOM（キャラクターはランダム）
+				List<int> l = Charas();
 				for(i = 0; i < 8; i++){
 					Game_FinishJudge.tn_team[i] = i;
 					Game_FinishJudge.tn_rank[i] = 7;
 					Game_FinishJudge.tn_plctrl[i, 0] = 4;
 					Game_FinishJudge.tn_plctrl[i, 1] = Game_FinishJudge.teamf ? 4 : -1;
-					Game_FinishJudge.tn_plchara[i, 0] = Random.Range(0, Title_ButtonCtrl.excharaf ? 55 : 11);
-					Game_FinishJudge.tn_plchara[i, 1] = Game_FinishJudge.teamf ? Random.Range(0, Title_ButtonCtrl.excharaf ? 55 : 11) : 23;
+					Game_FinishJudge.tn_plchara[i, 0] = l[Random.Range(0, l.Count)];
+					Game_FinishJudge.tn_plchara[i, 1] = Game_FinishJudge.teamf ? l[Random.Range(0, l.Count)] : 23;
 				}
 				for(i = 0; i < Game_FinishJudge.playerc; i++){
 					Game_FinishJudge.tn_plctrl[i * 2, 0] = i;
