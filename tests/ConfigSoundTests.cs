@@ -21,7 +21,7 @@ public class ConfigSoundTests
         run = GameTests.Battle(1, 2, prefs: prefs);
         Assert.Equal(System.Array.IndexOf(KeyCodeSetter.b_keyc, KeyCode.D), Title_ButtonCtrl.keyconf[0, 3]);
         GameTests.Fight(run);
-        Game_PlayerCtrl p1 = GameObject.Find("BGParent_Main").GetComponent<Game_PlayerBorn>().plList[0];
+        Game_PlayerCtrl p1 = Play.Fighter(0);
         float x = p1.GetPos().x;
         Input.SetKey(KeyCode.D, true);
         run.Wait(10);

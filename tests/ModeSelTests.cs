@@ -16,6 +16,7 @@ public class ModeSelTests
             ModeSel_ButtonCtrl.menun[1] = cur;
             Game_FinishJudge.plplchara = new int[8];
             Game_FinishJudge.sv_enemy = new int[2, 7];
+            Game_FinishJudge.st_filen = 0;
             Title_ButtonCtrl.excharaf = false;
             setup?.Invoke();
         }, prefs: prefs);
@@ -38,7 +39,8 @@ public class ModeSelTests
     [Fact]
     public void StoryNewFileFromTheTitleStartsTheOpening()
     {
-        Runner run = Play.Start("title");
+        // The file page opens on the file last chosen.
+        Runner run = Play.Start("title", () => Game_FinishJudge.st_filen = 0);
         run.Wait(5);
         run.Press(Return);
         Reach(run, "modesel");

@@ -12,6 +12,9 @@ static class Play
     public static Runner Start(string scene, System.Action setup = null, RuntimePlatform platform = RuntimePlatform.LinuxPlayer, string prefs = null, int seed = 1)
         => new Runner(scene, prefs ?? NewPrefs(), platform, seed, setup);
 
+    /// <summary>A fighter of the running bout.</summary>
+    public static Game_PlayerCtrl Fighter(int id) => GameObject.Find("BGParent_Main").GetComponent<Game_PlayerBorn>().plList[id];
+
     /// <summary>The title reads the key and option settings (defaults, or those saved in the folder).</summary>
     public static void TitleKeys(string prefs = null) => Start("title", prefs: prefs).Wait(1);
 }

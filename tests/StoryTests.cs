@@ -52,7 +52,7 @@ public class StoryBoutTests
         GameTests.Fight(run);
         for (int i = 0; i < 400 && Game_FinishJudge.gamef == 1; i++)
         {
-            Input.SetKey(Game_PlayerCtrlPos(0) < Game_PlayerCtrlPos(1) ? KeyCode.RightArrow : KeyCode.LeftArrow, true);
+            Input.SetKey(Play.Fighter(0).GetPos().x < Play.Fighter(1).GetPos().x ? KeyCode.RightArrow : KeyCode.LeftArrow, true);
             run.Wait(8);
             Input.SetKey(KeyCode.RightArrow, false); Input.SetKey(KeyCode.LeftArrow, false);
             run.Press(KeyCode.X);
@@ -66,6 +66,4 @@ public class StoryBoutTests
         Assert.Equal(0, PlayerPrefs.GetInt("File_1_Zone", -1));
         Assert.Equal(0, PlayerPrefs.GetInt("File_1_Only", -1));
     }
-
-    static float Game_PlayerCtrlPos(int id) => GameObject.Find("BGParent_Main").GetComponent<Game_PlayerBorn>().plList[id].GetPos().x;
 }
