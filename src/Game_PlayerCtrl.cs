@@ -1029,6 +1029,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 		}
 		var kind = -1;
 		var idx = 0;
+		var pieces = 1;
 		if (first || plattackt == Game_PlayerBorn.pfatborntime[plid, plattackn])
 		{
 			// エフェクトは（キャラ、種類、番号）。通常攻撃1～5は種類0～4（打撃、スラッシュ、突き、
@@ -1050,6 +1051,9 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 			{
 				// 技は種類5から、ポーズ画面のコマンド表に載る順。空中版（17～25、27）は地上版と同じ
 				// 技、空で跳＋攻（26）は別の技。表にない技（移動だけの技など）はエフェクトを出さない。
+				// count は番号で並べて置くエフェクト（輪、列、左右など）の数で、番号を続けて出す。
+				// 次の番号を自分で出すもの（Ｘレーザー、レーザーブラスト）と、並びの数が決まらない
+				// ものは1つ。
 				var g = plattackn;
 				if ((17 <= g && g <= 25) || g == 27)
 				{
@@ -1057,11 +1061,13 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 				}
 				var kbase = 5;
 				var order = new int[0];
+				var count = new int[0];
 				switch (chara)
 				{
 					case 0:	//火炎波動、火柱突き、千連拳
 					case 11:
 						order = new int[]{ 7, 15, 16 };
+						count = new int[]{ 1, 3, 1 };
 						break;
 					case 1:	//残像斬り、突風剣、高跳び斬り、回し斬り
 					case 12:
@@ -1070,6 +1076,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 					case 2:	//タンポポショット、チェーンバイン、つむじ回転
 					case 13:
 						order = new int[]{ 7, 10, 15 };
+						count = new int[]{ 1, 1, 3 };
 						break;
 					case 3:	//電流球、ボルトキック、サンダーキック（回り込みはなし）
 					case 14:
@@ -1078,6 +1085,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 					case 4:	//アイススピア、スノーストーム、フリーズボム
 					case 15:
 						order = new int[]{ 7, 13, 15 };
+						count = new int[]{ 1, 3, 1 };
 						break;
 					case 5:	//漆黒刀、昇煙脚、踏みつけ蹴り（幻輪舞はなし）
 					case 16:
@@ -1086,10 +1094,12 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 					case 6:	//スティングキック、地表針、遠隔針、全方針
 					case 17:
 						order = new int[]{ 7, 10, 13, 15 };
+						count = new int[]{ 1, 1, 5, 12 };
 						break;
 					case 7:	//ステップエルボー、フラッシュコンボ、ネオンバルカン（バックローリングはなし）
 					case 18:
 						order = new int[]{ 7, 13, 16 };
+						count = new int[]{ 1, 1, 4 };
 						break;
 					case 8:	//フォワードパンチ、ストレートエナジー、ナックルラッシュ、フラブシールド
 					case 19:
@@ -1108,6 +1118,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 						break;
 					case 23:	//アローショット、ホライゾンアロー、ファリングアロー
 						order = new int[]{ 7, 10, 15 };
+						count = new int[]{ 1, 4, 2 };
 						break;
 					case 24:	//エクステンドフレイムブリット、フリップバーニングナックル、リバースブレイズフット
 						order = new int[]{ 7, 10, 13 };
@@ -1117,12 +1128,14 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 						break;
 					case 26:	//回転虎襲、天昇虎襲、地降虎襲
 						order = new int[]{ 7, 13, 26 };
+						count = new int[]{ 1, 1, 2 };
 						break;
 					case 27:	//ジャラシショット、ジャラシラッシュ、アキカゼアタック
 						order = new int[]{ 7, 13, 16 };
 						break;
 					case 28:	//雨降らし、雷落とし、雲隠れ
 						order = new int[]{ 10, 13, 15 };
+						count = new int[]{ 8, 5, 1 };
 						break;
 					case 29:	//ヘアストライク、ヘアシャット（ヘアツイスターはなし）
 						order = new int[]{ 7, 10 };
@@ -1132,6 +1145,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 						break;
 					case 31:	//爆弾投げ、爆裂裏拳、爆風隠れ
 						order = new int[]{ 7, 10, 15 };
+						count = new int[]{ 1, 1, 4 };
 						break;
 					case 32:	//プラズマボール、プラズマスピンキック、プラズマシールド
 						order = new int[]{ 7, 26, 16 };
@@ -1139,24 +1153,29 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 					case 33:	//Ｘレーザー、Ｙレーザー、Ｚレーザー、ホールドブラスト（種類1から）
 						kbase = 1;
 						order = new int[]{ 7, 10, 13, 15 };
+						count = new int[]{ 1, 1, 4, 3 };
 						break;
 					case 34:	//アックスマーチ、フォーリバース、アックストルネード
 						order = new int[]{ 7, 10, 15 };
+						count = new int[]{ 1, 4, 1 };
 						break;
 					case 35:	//円月斬り、残像鉈、鉈落とし（隼はなし）
 						order = new int[]{ 7, 10, 26 };
 						break;
 					case 36:	//ハリケーンプレス、タイフーンブロー、トルネードバリア
 						order = new int[]{ 10, 13, 15 };
+						count = new int[]{ 1, 3, 1 };
 						break;
 					case 37:	//ビートプレス、リズミカルキック、アップテンポキック
 						order = new int[]{ 10, 13, 16 };
 						break;
 					case 38:	//シャボンショット、シャボンスプラッシュ、スプリンクラー
 						order = new int[]{ 7, 13, 15 };
+						count = new int[]{ 1, 1, 3 };
 						break;
 					case 39:	//棒跳びタックル・棒跳び対空、棒打ちコンボ、大車輪キック、棒跳びホップ
 						order = new int[]{ 7, 13, 15, 26 };
+						count = new int[]{ 2, 1, 1, 1 };
 						break;
 					case 40:	//ハンマーサイクロン、ハンマーウェーブ、大車輪スマッシュ、ハンマープレス
 						order = new int[]{ 7, 10, 15, 26 };
@@ -1169,47 +1188,54 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 						break;
 					case 43:	//妖光破、鬼火召喚、鬼炎陣
 						order = new int[]{ 7, 10, 13 };
+						count = new int[]{ 1, 1, 6 };
 						break;
 					case 44:	//ブリッキーキャノン、ストライク、ブレイズ、ラピッド
 						order = new int[]{ 7, 10, 15, 16 };
+						count = new int[]{ 1, 1, 3, 1 };
 						break;
 					case 45:	//分銅投げ、織空鎌、反鏡鎌、跳ね返し（37）
 						order = new int[]{ 7, 13, 15, 37 };
 						break;
 					case 46:	//レーザーショット、レーザーブラスト、サークルレイ
 						order = new int[]{ 7, 10, 15 };
+						count = new int[]{ 1, 1, 12 };
 						break;
 					case 47:	//火炎断、燃昇砕、火降砕
 						order = new int[]{ 7, 15, 26 };
+						count = new int[]{ 1, 2, 2 };
 						break;
 					case 48:	//ベーゴマダッシュ、ヨーヨースイング、フライングバンブー、オテダマアタック
 						order = new int[]{ 7, 10, 26, 16 };
+						count = new int[]{ 1, 5, 1, 5 };
 						break;
 					case 49:	//ハンドエナジー、ハンドタップ、ハンドプレス
 						order = new int[]{ 7, 15, 26 };
 						break;
 					case 50:	//ビットダッシュ、ビットドロップ、ビットスピン
 						order = new int[]{ 7, 13, 16 };
+						count = new int[]{ 2, 1, 2 };
 						break;
 					case 51:	//ハンマーヘッド、サイクロンヘッド、ローテートアーム
 						order = new int[]{ 7, 13, 15 };
+						count = new int[]{ 1, 2, 1 };
 						break;
 					case 52:	//フォトンフット、フォトンヘッド、ライジングフット、ファリングフット
 						order = new int[]{ 7, 10, 15, 26 };
+						count = new int[]{ 1, 2, 1, 1 };
 						break;
 					case 53:	//爆破ミサイル、貫通ミサイル、追尾ミサイル、連射ミサイル
 						order = new int[]{ 7, 10, 13, 16 };
 						break;
 					case 54:	//玄影破、降燕撃、旋風舞、猛棒撃
 						order = new int[]{ 7, 10, 15, 16 };
+						count = new int[]{ 1, 1, 2, 1 };
 						break;
 				}
 				// 同じ技の別入力は番号で分ける
 				switch (chara)
 				{
-					case 6:	//↓↑防・攻・跳＝近・中・遠距離
-					case 17:
-					case 38:
+					case 38:	//↓↑防・攻・跳＝近・中・遠距離
 					case 45:
 						if (12 <= g && g <= 14)
 						{
@@ -1217,7 +1243,9 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 							g = 13;
 						}
 						break;
-					case 28:	//雷落としは5本ずつの列が近・中・遠距離
+					case 6:	//遠隔針と雷落としは5本ずつの列が近・中・遠距離
+					case 17:
+					case 28:
 						if (12 <= g && g <= 14)
 						{
 							idx = (14 - g) * 5;
@@ -1231,11 +1259,16 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 							g = 10;
 						}
 						break;
-					case 39:	//棒跳び対空は棒跳びタックルの番号1
+					case 39:	//棒跳び対空は棒跳びタックルと同じ棒（正面と後ろ側の2本）
 						if (g == 10)
 						{
-							idx = 1;
 							g = 7;
+						}
+						break;
+					case 53:	//追尾ミサイルの番号は追う相手
+						if (g == 13)
+						{
+							idx = cptarget;
 						}
 						break;
 				}
@@ -1261,6 +1294,10 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 					if (order[a] == g)
 					{
 						kind = kbase + a;
+						if (a < count.Length)
+						{
+							pieces = count[a];
+						}
 					}
 					a++;
 				}
@@ -1311,7 +1348,12 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 				}
 				else
 				{
-					eapOB.EffectABorn(new int[]{ chara, kind, idx }, plx, ply, plz, plhoko, plid, plattackn, 1, new float[5]);
+					var p = 0;
+					while (p < pieces)
+					{
+						eapOB.EffectABorn(new int[]{ chara, kind, idx + p }, plx, ply, plz, plhoko, plid, plattackn, 1, new float[5]);
+						p++;
+					}
 				}
 			}
 			if (shotf && (plattackn == 7 || plattackn == 18))

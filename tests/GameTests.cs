@@ -5,7 +5,7 @@ using Xunit;
 public class GameTests
 {
     /// <summary>Battle mode's statics as the mode-select screen sets them.</summary>
-    internal static Runner Battle(int humans, int fighters, bool teams = false, int seed = 1, string prefs = null)
+    internal static Runner Battle(int humans, int fighters, bool teams = false, int seed = 1, string prefs = null, int[] chars = null)
     {
         Play.TitleKeys(prefs);
         Runner run = Play.Start(teams ? "ready_1" : "ready_0", () =>
@@ -17,7 +17,7 @@ public class GameTests
             Game_FinishJudge.plcpc = fighters;
             Game_FinishJudge.teamf = teams;
             Game_FinishJudge.plteam = new[] { 0, 0, 1, 1 };
-            Game_FinishJudge.plplchara = new[] { 3, 4, 5, 6, 7, 8, 9, 10 };
+            Game_FinishJudge.plplchara = chars ?? new[] { 3, 4, 5, 6, 7, 8, 9, 10 };
         }, seed: seed);
         run.Wait(30);
         run.Press(KeyCode.Space);
