@@ -236,6 +236,7 @@ public class ModeSel_ButtonCtrl : MonoBehaviour {
 				break;
 			case 3: //総勢（4人のときだけチーム戦を選べる）
 				Game_FinishJudge.plcpc = c + MinCpc();
+				Game_FinishJudge.teamf = false;
 				if(Game_FinishJudge.plcpc == 4){
 					Go(4, 0);
 				}
@@ -386,11 +387,6 @@ public class ModeSel_ButtonCtrl : MonoBehaviour {
 				Game_FinishJudge.tn_zone = 0;
 				Leave("tour");
 				return;
-			case 5: //サンドバッグ
-				Game_PlayerBorn.plchara[0] = Game_FinishJudge.plplchara[0];
-				Game_PlayerBorn.plctrl[0] = 0;
-				Game_PlayerBorn.plctrl[1] = 5;
-				break;
 		}
 		Leave("ready_0");
 	}
@@ -653,7 +649,7 @@ public class ModeSel_ButtonCtrl : MonoBehaviour {
 					s = "対戦相手";
 				}
 				else if(Game_FinishJudge.gamem == 3){
-					s = (slot / 7 < Game_FinishJudge.playerc ? b_pl[slot / 7] : "ＣＯＭ") + "　" + (Game_FinishJudge.sv_zankim - slot % 7) + "人目";
+					s = b_pl[slot / 7] + (slot / 7 < Game_FinishJudge.playerc ? "" : "側ＣＯＭ") + "　" + (Game_FinishJudge.sv_zankim - slot % 7) + "人目";
 				}
 				else{
 					s = slot / 2 < Game_FinishJudge.playerc ? b_pl[slot / 2] + (slot % 2 == 1 ? "の味方" : "") : "ＣＯＭ";

@@ -101,6 +101,22 @@ public class ModeSelTests
     }
 
     [Fact]
+    public void BattleTotalChosenAgainAfterTeamsDropsTheTeams()
+    {
+        Runner run = Open("modesel", 0);
+        // 1 human, 4 fighters, a team split; back twice to the total and choose 3.
+        Keys(run, DownArrow, Return, Return, DownArrow, DownArrow, Return, DownArrow, Return);
+        Reach(run, "charasel_0");
+        Keys(run, Backspace);
+        Reach(run, "modesel");
+        Keys(run, Backspace, UpArrow, Return);
+        Reach(run, "charasel_0");
+        Keys(run, Return, Return, Return);
+        Assert.True(run.Until("scene ready_0", 60));
+        Assert.Equal((3, false), (Game_FinishJudge.plcpc, Game_FinishJudge.teamf));
+    }
+
+    [Fact]
     public void KumiteReachesReadyWithAFreshLadder()
     {
         Runner run = Open("modesel", 0, 0, () => { Game_FinishJudge.kc_zone = 5; Game_FinishJudge.kc_missc = 3; });
@@ -155,7 +171,7 @@ public class ModeSelTests
         Keys(run, UpArrow, UpArrow, UpArrow, Return);
         Reach(run, "charasel_0");
         Keys(run, RightArrow, Return);
-        Assert.True(run.Until("scene ready_0", 60));
+        Reach(run, "ready_0");
         Assert.Equal(5, Game_FinishJudge.gamem);
         Assert.Equal((1, 0, 5), (Game_PlayerBorn.plchara[0], Game_PlayerBorn.plctrl[0], Game_PlayerBorn.plctrl[1]));
     }
