@@ -13,7 +13,10 @@ for (int i = 0; i < args.Length; i++)
         case "--scene": scene = args[++i]; break;
         case "--prefs": prefs = args[++i]; break;
         case "--seed": seed = int.Parse(args[++i]); break;
-        case "--platform": platform = args[++i] == "android" ? RuntimePlatform.Android : RuntimePlatform.IPhonePlayer; break;
+        case "--platform":
+            string p = args[++i];
+            if (p != "android" && p != "iphone") { Console.Error.WriteLine("--platform takes android or iphone, not " + p); Environment.Exit(1); }
+            platform = p == "android" ? RuntimePlatform.Android : RuntimePlatform.IPhonePlayer; break;
         default: script = args[i]; break;
     }
 }

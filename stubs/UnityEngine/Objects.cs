@@ -284,7 +284,11 @@ namespace UnityEngine
             playFrame = Engine.frame;
             if (clip != null) Engine.Record(clip.name);
         }
-        public void Stop() { playing = false; }
+        public void Stop()
+        {
+            playing = false;
+            if (clip != null) Engine.Record("stop " + clip.name);
+        }
         public void PlayOneShot(AudioClip c, float volumeScale = 1f)
         {
             if (c != null) Engine.Record(c.name);
