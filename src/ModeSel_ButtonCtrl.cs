@@ -43,7 +43,7 @@ public class ModeSel_ButtonCtrl : MonoBehaviour {
 	private readonly string[] b_optname = {"ＢＧＭ音量", "ＳＥ音量", "ＣＯＭレベル", "体力の長さ"};
 	private readonly string[] b_optkey = {"BGMVolume", "SEVolume", "ComLevel", "LifeLength"};
 	private readonly int[] b_optmax = {10, 10, 4, 4};
-	//対戦のチーム分け [人数][組][p]：各pのチーム。1チーム2人まで、空きはCOM（Ready_ButtonCtrlの並べ方に合わせる）
+	//対戦・トーナメントのチーム分け [人数][組][p]：各pのチーム。1チーム2人まで、空きはCOM（Ready_ButtonCtrlの並べ方に合わせる）
 	private readonly int[][][] b_team = {
 		new int[][]{ new int[0] },
 		new int[][]{ new int[]{0} },
@@ -249,8 +249,8 @@ public class ModeSel_ButtonCtrl : MonoBehaviour {
 				if(Game_FinishJudge.gamem == 4){
 					Game_FinishJudge.plcpc = c > 0 ? 4 : 2;
 				}
-				else if(c > 0){
-					b_team[Game_FinishJudge.playerc][c - 1].CopyTo(Game_FinishJudge.plteam, 0);
+				if(c > 0){
+					Teams()[c - 1].CopyTo(Game_FinishJudge.plteam, 0);
 				}
 				Chara();
 				break;
@@ -367,7 +367,7 @@ public class ModeSel_ButtonCtrl : MonoBehaviour {
 					Game_FinishJudge.kc_enemy[j] = x;
 				}
 				break;
-			case 4: //トーナメント：pはエントリー2pに入り、残りはCOM（キャラクターはランダム）
+			case 4: //トーナメント：pは空いたエントリー0,2,4,6の順に入り、同じチームの2人目は先のpのエントリーの[1]に入る。残りはCOM（キャラクターはランダム）
 				List<int> l = Charas();
 				for(i = 0; i < 8; i++){
 					Game_FinishJudge.tn_team[i] = i;
@@ -377,11 +377,22 @@ public class ModeSel_ButtonCtrl : MonoBehaviour {
 					Game_FinishJudge.tn_plchara[i, 0] = l[Random.Range(0, l.Count)];
 					Game_FinishJudge.tn_plchara[i, 1] = Game_FinishJudge.teamf ? l[Random.Range(0, l.Count)] : 23;
 				}
+				int[] pe = new int[4];
+				int e = 0;
 				for(i = 0; i < Game_FinishJudge.playerc; i++){
-					Game_FinishJudge.tn_plctrl[i * 2, 0] = i;
-					Game_FinishJudge.tn_plchara[i * 2, 0] = Game_FinishJudge.plplchara[i * 2];
-					if(Game_FinishJudge.teamf){
-						Game_FinishJudge.tn_plchara[i * 2, 1] = Game_FinishJudge.plplchara[i * 2 + 1];
+					int j;
+					for(j = 0; j < Game_FinishJudge.playerc && (j == i || !Game_FinishJudge.teamf || Game_FinishJudge.plteam[j] != Game_FinishJudge.plteam[i]); j++);
+					if(j < i){
+						Game_FinishJudge.tn_plctrl[pe[j], 1] = i;
+						Game_FinishJudge.tn_plchara[pe[j], 1] = Game_FinishJudge.plplchara[i * 2];
+						continue;
+					}
+					pe[i] = e;
+					e += 2;
+					Game_FinishJudge.tn_plctrl[pe[i], 0] = i;
+					Game_FinishJudge.tn_plchara[pe[i], 0] = Game_FinishJudge.plplchara[i * 2];
+					if(Game_FinishJudge.teamf && j == Game_FinishJudge.playerc){
+						Game_FinishJudge.tn_plchara[pe[i], 1] = Game_FinishJudge.plplchara[i * 2 + 1];
 					}
 				}
 				Game_FinishJudge.tn_zone = 0;
@@ -429,9 +440,11 @@ public class ModeSel_ButtonCtrl : MonoBehaviour {
 				}
 				break;
 			case 4:
+				//各pの2p、チーム戦で同じチームにpがいなければ味方の2p+1
 				for(p = 0; p < Game_FinishJudge.playerc; p++){
 					s.Add(p * 2);
-					if(Game_FinishJudge.teamf){
+					for(q = 0; q < Game_FinishJudge.playerc && (q == p || Game_FinishJudge.plteam[q] != Game_FinishJudge.plteam[p]); q++);
+					if(Game_FinishJudge.teamf && q == Game_FinishJudge.playerc){
 						s.Add(p * 2 + 1);
 					}
 				}
@@ -489,6 +502,15 @@ public class ModeSel_ButtonCtrl : MonoBehaviour {
 	//総勢の最小（2人以上、人数以上）
 	private int MinCpc(){
 		return Mathf.Max(2, Game_FinishJudge.playerc);
+	}
+
+	//チーム分けの選択肢（トーナメントは全員がCOMと組む分け方も。2人までは対戦の選択肢にある）
+	private List<int[]> Teams(){
+		List<int[]> l = new List<int[]>(b_team[Game_FinishJudge.playerc]);
+		if(Game_FinishJudge.gamem == 4 && Game_FinishJudge.playerc > 2){
+			l.Add(new int[]{0, 1, 2, 3});
+		}
+		return l;
 	}
 
 	private int Opt(int row){
@@ -585,23 +607,22 @@ public class ModeSel_ButtonCtrl : MonoBehaviour {
 				break;
 			case 4:
 				r.Add("なし");
-				if(Game_FinishJudge.gamem == 4){
-					r.Add("あり");
-				}
-				else{
-					foreach(int[] t in b_team[Game_FinishJudge.playerc]){
-						//例：１Ｐ・ＣＯＭ　対　２Ｐ・ＣＯＭ
-						string[] side = {"", ""};
-						for(i = 0; i < t.Length; i++){
-							side[t[i]] += b_pl[i] + "・";
-						}
-						for(i = 0; i < 2; i++){
+				foreach(int[] t in Teams()){
+					//例：１Ｐ・ＣＯＭ　対　２Ｐ・ＣＯＭ（3つ目からのチームはpがいるときだけ）
+					string[] side = {"", "", "", ""};
+					for(i = 0; i < Game_FinishJudge.playerc; i++){
+						side[t[i]] += b_pl[i] + "・";
+					}
+					string x = "";
+					for(i = 0; i < 4; i++){
+						if(i < 2 || side[i] != ""){
 							while(side[i].Length < 6){
 								side[i] += "ＣＯＭ・";
 							}
+							x += "　対　" + side[i].TrimEnd('・');
 						}
-						r.Add(side[0].TrimEnd('・') + "　対　" + side[1].TrimEnd('・'));
 					}
+					r.Add(x.Substring(3));
 				}
 				break;
 			case 5:

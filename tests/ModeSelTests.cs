@@ -165,6 +165,22 @@ public class ModeSelTests
     }
 
     [Fact]
+    public void TournamentTeamOfTwoPlayersSharesOneEntry()
+    {
+        Runner run = Open("modesel", 0);
+        // 2 humans, the team "1P and 2P".
+        Keys(run, DownArrow, DownArrow, DownArrow, DownArrow, Return, DownArrow, Return, DownArrow, Return);
+        Reach(run, "charasel_0");
+        Keys(run, Return, RightArrow, Return);
+        Reach(run, "tour");
+        Assert.Equal("１Ｐ\n２Ｐ", GameObject.Find("Ct_0").GetComponent<UnityEngine.UI.Text>().text);
+        run.Press(Space);
+        Reach(run, "ready_1");
+        Assert.Equal(new[] { 0, 1, 4, 4 }, Game_PlayerBorn.plctrl);
+        Assert.Equal((0, 1), (Game_PlayerBorn.plchara[0], Game_PlayerBorn.plchara[1]));
+    }
+
+    [Fact]
     public void SandbagPutsTheHumanAgainstTheSandbag()
     {
         Runner run = Open("modesel", 0);
