@@ -101,6 +101,22 @@ public class ModeSelTests
     }
 
     [Fact]
+    public void BattleTotalChosenAgainAfterTeamsDropsTheTeams()
+    {
+        Runner run = Open("modesel", 0);
+        // 1 human, 4 fighters, a team split; back twice to the total and choose 3.
+        Keys(run, DownArrow, Return, Return, DownArrow, DownArrow, Return, DownArrow, Return);
+        Reach(run, "charasel_0");
+        Keys(run, Backspace);
+        Reach(run, "modesel");
+        Keys(run, Backspace, UpArrow, Return);
+        Reach(run, "charasel_0");
+        Keys(run, Return, Return, Return);
+        Assert.True(run.Until("scene ready_0", 60));
+        Assert.Equal((3, false), (Game_FinishJudge.plcpc, Game_FinishJudge.teamf));
+    }
+
+    [Fact]
     public void KumiteReachesReadyWithAFreshLadder()
     {
         Runner run = Open("modesel", 0, 0, () => { Game_FinishJudge.kc_zone = 5; Game_FinishJudge.kc_missc = 3; });
@@ -149,13 +165,29 @@ public class ModeSelTests
     }
 
     [Fact]
+    public void TournamentTeamOfTwoPlayersSharesOneEntry()
+    {
+        Runner run = Open("modesel", 0);
+        // 2 humans, the team "1P and 2P".
+        Keys(run, DownArrow, DownArrow, DownArrow, DownArrow, Return, DownArrow, Return, DownArrow, Return);
+        Reach(run, "charasel_0");
+        Keys(run, Return, RightArrow, Return);
+        Reach(run, "tour");
+        Assert.Equal("１Ｐ\n２Ｐ", GameObject.Find("Ct_0").GetComponent<UnityEngine.UI.Text>().text);
+        run.Press(Space);
+        Reach(run, "ready_1");
+        Assert.Equal(new[] { 0, 1, 4, 4 }, Game_PlayerBorn.plctrl);
+        Assert.Equal((0, 1), (Game_PlayerBorn.plchara[0], Game_PlayerBorn.plchara[1]));
+    }
+
+    [Fact]
     public void SandbagPutsTheHumanAgainstTheSandbag()
     {
         Runner run = Open("modesel", 0);
         Keys(run, UpArrow, UpArrow, UpArrow, Return);
         Reach(run, "charasel_0");
         Keys(run, RightArrow, Return);
-        Assert.True(run.Until("scene ready_0", 60));
+        Reach(run, "ready_0");
         Assert.Equal(5, Game_FinishJudge.gamem);
         Assert.Equal((1, 0, 5), (Game_PlayerBorn.plchara[0], Game_PlayerBorn.plctrl[0], Game_PlayerBorn.plctrl[1]));
     }
