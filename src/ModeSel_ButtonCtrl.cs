@@ -380,8 +380,7 @@ public class ModeSel_ButtonCtrl : MonoBehaviour {
 				int[] pe = new int[4];
 				int e = 0;
 				for(i = 0; i < Game_FinishJudge.playerc; i++){
-					int j;
-					for(j = 0; j < Game_FinishJudge.playerc && (j == i || !Game_FinishJudge.teamf || Game_FinishJudge.plteam[j] != Game_FinishJudge.plteam[i]); j++);
+					int j = Mate(i);
 					if(j < i){
 						Game_FinishJudge.tn_plctrl[pe[j], 1] = i;
 						Game_FinishJudge.tn_plchara[pe[j], 1] = Game_FinishJudge.plplchara[i * 2];
@@ -415,8 +414,7 @@ public class ModeSel_ButtonCtrl : MonoBehaviour {
 					//各pの2p、同じチームにpがいなければ味方の2p+1、足りない分はCOMのチーム
 					for(p = 0; p < Game_FinishJudge.playerc; p++){
 						s.Add(p * 2);
-						for(q = 0; q < Game_FinishJudge.playerc && (q == p || Game_FinishJudge.plteam[q] != Game_FinishJudge.plteam[p]); q++);
-						if(q == Game_FinishJudge.playerc){
+						if(Mate(p) == Game_FinishJudge.playerc){
 							s.Add(p * 2 + 1);
 						}
 					}
@@ -443,8 +441,7 @@ public class ModeSel_ButtonCtrl : MonoBehaviour {
 				//各pの2p、チーム戦で同じチームにpがいなければ味方の2p+1
 				for(p = 0; p < Game_FinishJudge.playerc; p++){
 					s.Add(p * 2);
-					for(q = 0; q < Game_FinishJudge.playerc && (q == p || Game_FinishJudge.plteam[q] != Game_FinishJudge.plteam[p]); q++);
-					if(Game_FinishJudge.teamf && q == Game_FinishJudge.playerc){
+					if(Game_FinishJudge.teamf && Mate(p) == Game_FinishJudge.playerc){
 						s.Add(p * 2 + 1);
 					}
 				}
@@ -502,6 +499,13 @@ public class ModeSel_ButtonCtrl : MonoBehaviour {
 	//総勢の最小（2人以上、人数以上）
 	private int MinCpc(){
 		return Mathf.Max(2, Game_FinishJudge.playerc);
+	}
+
+	//チーム戦でpと同じチームの最初のp（いなければ、チーム戦でなければplayerc）
+	private int Mate(int p){
+		int q;
+		for(q = 0; q < Game_FinishJudge.playerc && (q == p || !Game_FinishJudge.teamf || Game_FinishJudge.plteam[q] != Game_FinishJudge.plteam[p]); q++);
+		return q;
 	}
 
 	//チーム分けの選択肢（トーナメントは全員がCOMと組む分け方も。2人までは対戦の選択肢にある）
