@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
@@ -326,7 +327,7 @@ public class ModeSel_ButtonCtrl : MonoBehaviour {
 					Go(3, Game_FinishJudge.plcpc - MinCpc());
 				}
 				else if(Game_FinishJudge.gamem == 1 || Game_FinishJudge.gamem == 4){
-					Go(4, Game_FinishJudge.teamf ? 1 : 0);
+					Go(4, Game_FinishJudge.teamf ? Teams().FindIndex(t => t.SequenceEqual(Game_FinishJudge.plteam.Take(t.Length))) + 1 : 0);
 				}
 				else if(Game_FinishJudge.gamem == 3){
 					Go(5, Game_FinishJudge.sv_zankim - 1);

@@ -104,11 +104,12 @@ public class ModeSelTests
     public void BattleTotalChosenAgainAfterTeamsDropsTheTeams()
     {
         Runner run = Open("modesel", 0);
-        // 1 human, 4 fighters, a team split; back twice to the total and choose 3.
-        Keys(run, DownArrow, Return, Return, DownArrow, DownArrow, Return, DownArrow, Return);
+        // 2 humans, 4 fighters, the second team split; back to it (the cursor on that split), back to the total and choose 3.
+        Keys(run, DownArrow, Return, DownArrow, Return, DownArrow, DownArrow, Return, DownArrow, DownArrow, Return);
         Reach(run, "charasel_0");
         Keys(run, Backspace);
         Reach(run, "modesel");
+        Assert.EndsWith("▶１Ｐ・ＣＯＭ　対　２Ｐ・ＣＯＭ", run.Events.Last(e => e.StartsWith("text T_Menu")));
         Keys(run, Backspace, UpArrow, Return);
         Reach(run, "charasel_0");
         Keys(run, Return, Return, Return);

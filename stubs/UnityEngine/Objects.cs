@@ -286,8 +286,8 @@ namespace UnityEngine
         }
         public void Stop()
         {
+            if (isPlaying) Engine.Record("stop " + clip.name);
             playing = false;
-            if (clip != null) Engine.Record("stop " + clip.name);
         }
         public void PlayOneShot(AudioClip c, float volumeScale = 1f)
         {
