@@ -2200,6 +2200,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 		eahoko = hoko;
 		eatrace = true;
 		eadie = false;
+		destroyf = false;
 		eat = 0;
 		eaa = settei;
 		eaattackn = attacknum;

@@ -931,6 +931,7 @@ public class Game_EffectBCtrl : MonoBehaviour
 		ebhoko=hoko;
 		ebtrace=true;
 		ebdie=false;
+		destroyf=false;
 		ebt=0;
 		eba=settei;
 		ebattackn=attacknum;

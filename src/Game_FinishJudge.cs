@@ -79,11 +79,11 @@ public class Game_FinishJudge : MonoBehaviour
         escapebtnc = 0;//pause:連続押ししない対策カウント
         bgmvol = 0.05f;
         int pln;//背景演算用
-        // Only story mode (gamem 0) picks the backdrop from the opponent in slot 1. Every other
-        // mode uses backdrop 16.
-        if (gamem != 0)
+        // The backdrop is picked from the opponent in slot 1, as the BGM is below. Sandbag mode
+        // (gamem 5) uses backdrop 16.
+        if (gamem == 5)
         {
-            pln = 16;
+            pln = 16;//サンドバッグ
         }
         else
         {

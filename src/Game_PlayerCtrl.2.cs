@@ -551,11 +551,9 @@ public partial class Game_PlayerCtrl : MonoBehaviour {
 						if( throwok[ 0 , 0 ] == true && plpOB.plList[ 0 ].GetDamageNum() == 0
 							&& plpOB.plList[ 0 ].GetReversalTime() <= 0
 							&& plpOB.plList[ 0 ].GetJump() == false ){	//相手に攻撃を受けていない、かつ投げ解除不能値切れ、かつジャンプ中でない
-							// HitThrow is called on the target before the gauge check. The target
-							// is grabbed even when this fighter then fails to start throw move 5.
-							plpOB.plList[ 0 ].HitThrow( plid );
 							if( Game_PlayerBorn.pfatlength[ plid, 5 ] > 0
 								&& Game_PlayerBorn.pfatcost[ plid, 5 ] <= Game_PlayerBorn.plskill[ plid ] ){
+								plpOB.plList[ 0 ].HitThrow( plid );
 								CancelSkill();	//技初動全攻撃判定無効
 								plattackn = 5;
 								plattackt = Game_PlayerBorn.pfatlength[ plid, plattackn ];
@@ -565,9 +563,9 @@ public partial class Game_PlayerCtrl : MonoBehaviour {
 						}else if( throwok[ 0 , 1 ] == true && plpOB.plList[ 1 ].GetDamageNum() == 0
 							&& plpOB.plList[ 1 ].GetReversalTime() <= 0
 							&& plpOB.plList[ 1 ].GetJump() == false ){	//相手に攻撃を受けていない、かつ投げ解除不能値切れ、かつジャンプ中でない
-							plpOB.plList[ 1 ].HitThrow( plid );
 							if( Game_PlayerBorn.pfatlength[ plid, 5 ] > 0
 								&& Game_PlayerBorn.pfatcost[ plid, 5 ] <= Game_PlayerBorn.plskill[ plid ] ){
+								plpOB.plList[ 1 ].HitThrow( plid );
 								CancelSkill();	//技初動全攻撃判定無効
 								plattackn = 5;
 								plattackt = Game_PlayerBorn.pfatlength[ plid, plattackn ];
@@ -577,9 +575,9 @@ public partial class Game_PlayerCtrl : MonoBehaviour {
 						}else if( throwok[ 0 , 2 ] == true && plpOB.plList[ 2 ].GetDamageNum() == 0
 							&& plpOB.plList[ 2 ].GetReversalTime() <= 0
 							&& plpOB.plList[ 2 ].GetJump() == false ){	//相手に攻撃を受けていない、かつ投げ解除不能値切れ、かつジャンプ中でない
-							plpOB.plList[ 2 ].HitThrow( plid );
 							if( Game_PlayerBorn.pfatlength[ plid, 5 ] > 0
 								&& Game_PlayerBorn.pfatcost[ plid, 5 ] <= Game_PlayerBorn.plskill[ plid ] ){
+								plpOB.plList[ 2 ].HitThrow( plid );
 								CancelSkill();	//技初動全攻撃判定無効
 								plattackn = 5;
 								plattackt = Game_PlayerBorn.pfatlength[ plid, plattackn ];
@@ -589,9 +587,9 @@ public partial class Game_PlayerCtrl : MonoBehaviour {
 						}else if( throwok[ 0 , 3 ] == true && plpOB.plList[ 3 ].GetDamageNum() == 0
 							&& plpOB.plList[ 3 ].GetReversalTime() <= 0
 							&& plpOB.plList[ 3 ].GetJump() == false ){	//相手に攻撃を受けていない、かつ投げ解除不能値切れ、かつジャンプ中でない
-							plpOB.plList[ 3 ].HitThrow( plid );
 							if( Game_PlayerBorn.pfatlength[ plid, 5 ] > 0
 								&& Game_PlayerBorn.pfatcost[ plid, 5 ] <= Game_PlayerBorn.plskill[ plid ] ){
+								plpOB.plList[ 3 ].HitThrow( plid );
 								CancelSkill();	//技初動全攻撃判定無効
 								plattackn = 5;
 								plattackt = Game_PlayerBorn.pfatlength[ plid, plattackn ];
@@ -612,9 +610,9 @@ public partial class Game_PlayerCtrl : MonoBehaviour {
 						if( throwok[ 0 , 0 ] == true && plpOB.plList[ 0 ].GetDamageNum() == 0
 							&& plpOB.plList[ 0 ].GetReversalTime() <= 0
 							&& plpOB.plList[ 0 ].GetJump() == false ){	//相手に攻撃を受けていない、かつ投げ解除不能値切れ、かつジャンプ中でない
-							plpOB.plList[ 0 ].HitThrow( plid );
 							if( Game_PlayerBorn.pfatlength[ plid, 5 ] > 0
 								&& Game_PlayerBorn.pfatcost[ plid, 5 ] <= Game_PlayerBorn.plskill[ plid ] ){
+								plpOB.plList[ 0 ].HitThrow( plid );
 								CancelSkill();	//技初動全攻撃判定無効
 								plattackn = 5;
 								plattackt = Game_PlayerBorn.pfatlength[ plid, plattackn ];
@@ -624,9 +622,9 @@ public partial class Game_PlayerCtrl : MonoBehaviour {
 						}else if( throwok[ 0 , 1 ] == true && plpOB.plList[ 1 ].GetDamageNum() == 0
 							&& plpOB.plList[ 1 ].GetReversalTime() <= 0
 							&& plpOB.plList[ 1 ].GetJump() == false ){	//相手に攻撃を受けていない、かつ投げ解除不能値切れ、かつジャンプ中でない
-							plpOB.plList[ 1 ].HitThrow( plid );
 							if( Game_PlayerBorn.pfatlength[ plid, 5 ] > 0
 								&& Game_PlayerBorn.pfatcost[ plid, 5 ] <= Game_PlayerBorn.plskill[ plid ] ){
+								plpOB.plList[ 1 ].HitThrow( plid );
 								CancelSkill();	//技初動全攻撃判定無効
 								plattackn = 5;
 								plattackt = Game_PlayerBorn.pfatlength[ plid, plattackn ];
@@ -636,9 +634,9 @@ public partial class Game_PlayerCtrl : MonoBehaviour {
 						}else if( throwok[ 0 , 2 ] == true && plpOB.plList[ 2 ].GetDamageNum() == 0
 							&& plpOB.plList[ 2 ].GetReversalTime() <= 0
 							&& plpOB.plList[ 2 ].GetJump() == false ){	//相手に攻撃を受けていない、かつ投げ解除不能値切れ、かつジャンプ中でない
-							plpOB.plList[ 2 ].HitThrow( plid );
 							if( Game_PlayerBorn.pfatlength[ plid, 5 ] > 0
 								&& Game_PlayerBorn.pfatcost[ plid, 5 ] <= Game_PlayerBorn.plskill[ plid ] ){
+								plpOB.plList[ 2 ].HitThrow( plid );
 								CancelSkill();	//技初動全攻撃判定無効
 								plattackn = 5;
 								plattackt = Game_PlayerBorn.pfatlength[ plid, plattackn ];
@@ -648,9 +646,9 @@ public partial class Game_PlayerCtrl : MonoBehaviour {
 						}else if( throwok[ 0 , 3 ] == true && plpOB.plList[ 3 ].GetDamageNum() == 0
 							&& plpOB.plList[ 3 ].GetReversalTime() <= 0
 							&& plpOB.plList[ 3 ].GetJump() == false ){	//相手に攻撃を受けていない、かつ投げ解除不能値切れ、かつジャンプ中でない
-							plpOB.plList[ 3 ].HitThrow( plid );
 							if( Game_PlayerBorn.pfatlength[ plid, 5 ] > 0
 								&& Game_PlayerBorn.pfatcost[ plid, 5 ] <= Game_PlayerBorn.plskill[ plid ] ){
+								plpOB.plList[ 3 ].HitThrow( plid );
 								CancelSkill();	//技初動全攻撃判定無効
 								plattackn = 5;
 								plattackt = Game_PlayerBorn.pfatlength[ plid, plattackn ];

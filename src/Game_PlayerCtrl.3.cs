@@ -283,7 +283,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
       ***********************************************/
       else if (2 <= plpOB.plList[cptarget].GetDamageNum() && plpOB.plList[cptarget].GetDamageNum() < 9
                || (plpOB.plList[cptarget].GetAttackNum() != 0
-                   && Game_PlayerBorn.pfatdietime[plid, plpOB.plList[cptarget].GetAttackNum()] + 2 >= plpOB.plList[cptarget].GetAttackTime()
+                   && Game_PlayerBorn.pfatdietime[cptarget, plpOB.plList[cptarget].GetAttackNum()] + 2 >= plpOB.plList[cptarget].GetAttackTime()
                    && 2 < plpOB.plList[cptarget].GetAttackTime())
                || (plpOB.plList[cptarget].GetDashStandTime() > 2
                    || plpOB.plList[cptarget].GetSkillRecover() == true))
@@ -614,14 +614,12 @@ public partial class Game_PlayerCtrl : MonoBehaviour
                   goto CP_SkipWalk;
                 }
 
-                // HitThrow on the target happens before the length and cost check, so the target
-                // is grabbed even when the fighter cannot pay for move 5.
-                plpOB.plList[cptarget].HitThrow(plid);
                 if (Game_PlayerBorn.pfatlength[plid, 5] <= 0
                     || Game_PlayerBorn.pfatcost[plid, 5] > Game_PlayerBorn.plskill[plid])
                 {
                   goto CP_SkipWalk;
                 }
+                plpOB.plList[cptarget].HitThrow(plid);
 
                 //求め
                 CancelSkill();
@@ -669,13 +667,12 @@ public partial class Game_PlayerCtrl : MonoBehaviour
                 goto CP_SkipWalk;
               }
 
-              // As with the other throw path, HitThrow runs before the cost check.
-              plpOB.plList[cptarget].HitThrow(plid);
               if (Game_PlayerBorn.pfatlength[plid, 5] <= 0
                   || Game_PlayerBorn.pfatcost[plid, 5] > Game_PlayerBorn.plskill[plid])
               {
                 goto CP_SkipWalk;
               }
+              plpOB.plList[cptarget].HitThrow(plid);
 
               //求め
               CancelSkill();

@@ -426,11 +426,11 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 			if (this.plguard)
 			{
 				this.soundM.sePlay(Game_PlayerBorn.pfsound[this.plid, 1], 0.075f * Title_ButtonCtrl.sevol);
-				// Guarding a skill hit costs 2 life, but never takes life below 2, so chip damage
-				// cannot kill. Mode 5 changes no life at all.
+				// Guarding a skill hit costs 2 life, but never takes life below 2 (nor raises a life
+				// already below it), so chip damage cannot kill. Mode 5 changes no life at all.
 				if (skillf && Game_FinishJudge.gamem != 5)
 				{
-					Game_PlayerBorn.pllife[this.plid] = Mathf.Max(Game_PlayerBorn.pllife[this.plid] - 2, 2);
+					Game_PlayerBorn.pllife[this.plid] = Mathf.Max(Game_PlayerBorn.pllife[this.plid] - 2, Mathf.Min(Game_PlayerBorn.pllife[this.plid], 2));
 					this.bgFJ.DrawGuage(this.plid);
 				}
 				// Guarding gives half the hit power to the skill gauge, capped at pfskillm.

@@ -147,7 +147,7 @@ public class Game_SpHitSp : MonoBehaviour
                                                 if (eapOB.eaList[i].GetAttackOffsetRank() <= eapOB.eaList[j].GetAttackOffsetRank()) plpOB.plList[eapOB.eaList[j].GetID()].HitMutekiAttack(eapOB.eaList[i].GetID(), eapOB.eaList[i].GetAttackID());
                                             }
                                             /// HitStop
-                                            if (eapOB.eaList[i].GetTrace() && eapOB.eaList[i].GetTrace())
+                                            if (eapOB.eaList[i].GetTrace() && eapOB.eaList[j].GetTrace())
                                             {
                                                 plpOB.plList[eapOB.eaList[i].GetID()].SetHitStopTime(10);
                                                 plpOB.plList[eapOB.eaList[j].GetID()].SetHitStopTime(10);

@@ -61,6 +61,25 @@ public class GameTests
     }
 
     [Fact]
+    public void ThrowGrabsTheOpponentOnlyWhenTheThrowerCanPayForIt()
+    {
+        Runner run = Battle(2, 2);
+        Fight(run);
+        Input.SetKey(KeyCode.RightArrow, true);
+        run.Wait(60);
+        int cost = Game_PlayerBorn.pfatcost[0, 5];
+        Game_PlayerBorn.pfatcost[0, 5] = Game_PlayerBorn.plskill[0] + 1;
+        run.Press(KeyCode.X);
+        run.Wait(1);
+        Assert.Equal((0, 0), (Play.Fighter(0).GetAttackNum(), Play.Fighter(1).GetDamageNum()));
+        Game_PlayerBorn.pfatcost[0, 5] = cost;
+        run.Press(KeyCode.X);
+        run.Wait(1);
+        Input.SetKey(KeyCode.RightArrow, false);
+        Assert.Equal((5, 2), (Play.Fighter(0).GetAttackNum(), Play.Fighter(1).GetDamageNum()));
+    }
+
+    [Fact]
     public void PauseThenFiveJumpsRetires()
     {
         Runner run = Battle(1, 2);

@@ -49,6 +49,22 @@ public class SkillTests
     }
 
     [Fact]
+    public void ShotClashingWithAnEarlierBlowStopsNeitherFighter()
+    {
+        Runner run = Bout(0, 1);
+        Input.SetKey(KeyCode.RightArrow, true);
+        run.Wait(30);
+        Input.SetKey(KeyCode.RightArrow, false);
+        run.Wait(20);
+        // 2P's blow comes out before 1P's shot and meets it: only the blow follows its fighter.
+        foreach (KeyCode key in new[] { KeyCode.Keypad1, KeyCode.DownArrow, KeyCode.RightArrow, KeyCode.X }) run.Press(key);
+        int hitStop = 0;
+        for (int i = 0; i < 40; i++) { run.Wait(1); hitStop += Play.Fighter(0).GetHitStopTime() + Play.Fighter(1).GetHitStopTime(); }
+        Assert.Contains("se 16", run.Events);
+        Assert.Equal(0, hitStop);
+    }
+
+    [Fact]
     public void CpuUsesSpecialMoves()
     {
         Runner run = GameTests.Battle(0, 2);
