@@ -25,7 +25,7 @@ public class GameTests
         return run;
     }
 
-    static void Walk(Runner run, KeyCode key, int frames)
+    internal static void Walk(Runner run, KeyCode key, int frames)
     {
         Input.SetKey(key, true);
         run.Wait(frames);

@@ -52,9 +52,7 @@ public class SkillTests
     public void ShotClashingWithAnEarlierBlowStopsNeitherFighter()
     {
         Runner run = Bout(0, 1);
-        Input.SetKey(KeyCode.RightArrow, true);
-        run.Wait(30);
-        Input.SetKey(KeyCode.RightArrow, false);
+        GameTests.Walk(run, KeyCode.RightArrow, 30);
         run.Wait(20);
         // 2P's blow comes out before 1P's shot and meets it: only the blow follows its fighter.
         foreach (KeyCode key in new[] { KeyCode.Keypad1, KeyCode.DownArrow, KeyCode.RightArrow, KeyCode.X }) run.Press(key);
