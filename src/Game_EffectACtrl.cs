@@ -1415,7 +1415,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 										if (Game_GetButton.btn[Game_PlayerBorn.plctrl[eaid],0,3]) { //右
 											eacvx += 4.25f;
 										}
-									} else if (Game_PlayerBorn.plctrl[eaid] == 4) { //敵
+									} else if (Game_PlayerBorn.plctrl[eaid] == (int)CTRL.CPU) { //敵
 										eacvx = Mathf.Min(Mathf.Max(-4.25f, plpOB.plList[eaid].GetTargetPos().x - eax), 4.25f);
 										eacvz = Mathf.Min(Mathf.Max(-4.25f, plpOB.plList[eaid].GetTargetPos().z - eaz), 4.25f);
 									}

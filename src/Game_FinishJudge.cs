@@ -159,7 +159,7 @@ public class Game_FinishJudge : MonoBehaviour
             }
             // For character 33 under control 4, the timing of attacks 2 to 4 is copied from attack
             // 1. This must run after the CSV loop, or the loop would overwrite it.
-            if (Game_PlayerBorn.plchara[num] == 33 && Game_PlayerBorn.plctrl[num] == 4)
+            if (Game_PlayerBorn.plchara[num] == 33 && Game_PlayerBorn.plctrl[num] == (int)CTRL.CPU)
             {
                 for (int i = 2; i < 5; i++)
                 {
@@ -312,11 +312,11 @@ public class Game_FinishJudge : MonoBehaviour
             {
                 if (Game_GetButton.btn[0, 1, 7] == true)
                 {
-                    // In gauntlet or tournament modes where all four slots are CPU (-1) or control
-                    // 4, the pause button ends the bout instead of pausing. Button 2 knocks out
+                    // In survival or tournament modes where all four slots are closed (-1) or CPU,
+                    // the pause button ends the bout instead of pausing. Button 2 knocks out
                     // slots 2 and 3 (or slot 1), button 3 knocks out slots 0 and 1 (or slot 0),
                     // and with neither held the side is chosen at random.
-                    if ((gamem == 3 || gamem == 4) && (Game_PlayerBorn.plctrl[0] == -1 || Game_PlayerBorn.plctrl[0] == 4) && (Game_PlayerBorn.plctrl[1] == -1 || Game_PlayerBorn.plctrl[1] == 4) && (Game_PlayerBorn.plctrl[2] == -1 || Game_PlayerBorn.plctrl[2] == 4) && (Game_PlayerBorn.plctrl[3] == -1 || Game_PlayerBorn.plctrl[3] == 4))
+                    if ((gamem == 3 || gamem == 4) && (Game_PlayerBorn.plctrl[0] == -1 || Game_PlayerBorn.plctrl[0] == (int)CTRL.CPU) && (Game_PlayerBorn.plctrl[1] == -1 || Game_PlayerBorn.plctrl[1] == (int)CTRL.CPU) && (Game_PlayerBorn.plctrl[2] == -1 || Game_PlayerBorn.plctrl[2] == (int)CTRL.CPU) && (Game_PlayerBorn.plctrl[3] == -1 || Game_PlayerBorn.plctrl[3] == (int)CTRL.CPU))
                     {
                         //全員CPU・操作不能の時はポーズせず一方を倒す
                         if (teamf)

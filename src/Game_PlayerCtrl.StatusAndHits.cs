@@ -265,7 +265,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 			-1,
 			-1
 		};
-		if (Game_PlayerBorn.plctrl[this.plid] == 4 && Game_PlayerBorn.plchara[this.plid] == 45)
+		if (Game_PlayerBorn.plctrl[this.plid] == (int)CTRL.CPU && Game_PlayerBorn.plchara[this.plid] == 45)
 		{
 			this.eapOB.EffectABorn(new int[]
 			{

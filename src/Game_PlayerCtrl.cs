@@ -561,7 +561,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 							}
 							else
 							{
-								if (Game_PlayerBorn.plctrl[plid] == 4)
+								if (Game_PlayerBorn.plctrl[plid] == (int)CTRL.CPU)
 								{
 									PlayerCp();
 								}
@@ -662,7 +662,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 								}
 								else
 								{
-									if (Game_PlayerBorn.plctrl[plid] == 4)
+									if (Game_PlayerBorn.plctrl[plid] == (int)CTRL.CPU)
 									{
 										PlayerCp_JumpVec();
 									}

@@ -373,8 +373,8 @@ public class ModeSel_ButtonCtrl : MonoBehaviour {
 				for(i = 0; i < 8; i++){
 					Game_FinishJudge.tn_team[i] = i;
 					Game_FinishJudge.tn_rank[i] = 7;
-					Game_FinishJudge.tn_plctrl[i, 0] = 4;
-					Game_FinishJudge.tn_plctrl[i, 1] = Game_FinishJudge.teamf ? 4 : -1;
+					Game_FinishJudge.tn_plctrl[i, 0] = (int)CTRL.CPU;
+					Game_FinishJudge.tn_plctrl[i, 1] = Game_FinishJudge.teamf ? (int)CTRL.CPU : -1;
 					Game_FinishJudge.tn_plchara[i, 0] = l[Random.Range(0, l.Count)];
 					Game_FinishJudge.tn_plchara[i, 1] = Game_FinishJudge.teamf ? l[Random.Range(0, l.Count)] : 23;
 				}

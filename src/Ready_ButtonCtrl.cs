@@ -41,7 +41,7 @@ public class Ready_ButtonCtrl : MonoBehaviour
                 // closed slot always wins over CPU. Example: playerc 1 and plcpc 2 give
                 // {0,4,-1,-1}.
                 for (i = 0; i < 4; i++) Game_PlayerBorn.plctrl[i] = i;
-                for (i = Game_FinishJudge.playerc; i < 4; i++) Game_PlayerBorn.plctrl[i] = 4;
+                for (i = Game_FinishJudge.playerc; i < 4; i++) Game_PlayerBorn.plctrl[i] = (int)CTRL.CPU;
                 for (i = Game_FinishJudge.plcpc; i < 4; i++) Game_PlayerBorn.plctrl[i] = -1; //Ｃｌｏｓｅ
                 Game_PlayerBorn.plchara[0] = Game_FinishJudge.plplchara[0];
                 Game_PlayerBorn.plchara[1] = Game_FinishJudge.plplchara[2];
@@ -61,10 +61,10 @@ public class Ready_ButtonCtrl : MonoBehaviour
                     switch (Game_FinishJudge.playerc)
                     {
                         case 0:
-                            Game_PlayerBorn.plctrl[0] = 4;
-                            Game_PlayerBorn.plctrl[1] = 4;
-                            Game_PlayerBorn.plctrl[2] = 4;
-                            Game_PlayerBorn.plctrl[3] = 4;
+                            Game_PlayerBorn.plctrl[0] = (int)CTRL.CPU;
+                            Game_PlayerBorn.plctrl[1] = (int)CTRL.CPU;
+                            Game_PlayerBorn.plctrl[2] = (int)CTRL.CPU;
+                            Game_PlayerBorn.plctrl[3] = (int)CTRL.CPU;
                             Game_PlayerBorn.plchara[0] = Game_FinishJudge.plplchara[0];
                             Game_PlayerBorn.plchara[1] = Game_FinishJudge.plplchara[1];
                             Game_PlayerBorn.plchara[2] = Game_FinishJudge.plplchara[2];
@@ -72,9 +72,9 @@ public class Ready_ButtonCtrl : MonoBehaviour
                             break;
                         case 1:
                             Game_PlayerBorn.plctrl[0] = 0;
-                            Game_PlayerBorn.plctrl[1] = 4;
-                            Game_PlayerBorn.plctrl[2] = 4;
-                            Game_PlayerBorn.plctrl[3] = 4;
+                            Game_PlayerBorn.plctrl[1] = (int)CTRL.CPU;
+                            Game_PlayerBorn.plctrl[2] = (int)CTRL.CPU;
+                            Game_PlayerBorn.plctrl[3] = (int)CTRL.CPU;
                             Game_PlayerBorn.plchara[0] = Game_FinishJudge.plplchara[0];
                             Game_PlayerBorn.plchara[1] = Game_FinishJudge.plplchara[1];
                             Game_PlayerBorn.plchara[2] = Game_FinishJudge.plplchara[2];
@@ -88,8 +88,8 @@ public class Ready_ButtonCtrl : MonoBehaviour
                             {
                                 Game_PlayerBorn.plctrl[0] = 0;
                                 Game_PlayerBorn.plctrl[1] = 1;
-                                Game_PlayerBorn.plctrl[2] = 4;
-                                Game_PlayerBorn.plctrl[3] = 4;
+                                Game_PlayerBorn.plctrl[2] = (int)CTRL.CPU;
+                                Game_PlayerBorn.plctrl[3] = (int)CTRL.CPU;
                                 Game_PlayerBorn.plchara[0] = Game_FinishJudge.plplchara[0];
                                 Game_PlayerBorn.plchara[1] = Game_FinishJudge.plplchara[2];
                                 Game_PlayerBorn.plchara[2] = Game_FinishJudge.plplchara[4];
@@ -98,9 +98,9 @@ public class Ready_ButtonCtrl : MonoBehaviour
                             else
                             {
                                 Game_PlayerBorn.plctrl[0] = 0;
-                                Game_PlayerBorn.plctrl[1] = 4;
+                                Game_PlayerBorn.plctrl[1] = (int)CTRL.CPU;
                                 Game_PlayerBorn.plctrl[2] = 1;
-                                Game_PlayerBorn.plctrl[3] = 4;
+                                Game_PlayerBorn.plctrl[3] = (int)CTRL.CPU;
                                 Game_PlayerBorn.plchara[0] = Game_FinishJudge.plplchara[0];
                                 Game_PlayerBorn.plchara[1] = Game_FinishJudge.plplchara[1];
                                 Game_PlayerBorn.plchara[2] = Game_FinishJudge.plplchara[2];
@@ -113,7 +113,7 @@ public class Ready_ButtonCtrl : MonoBehaviour
                                 Game_PlayerBorn.plctrl[0] = 0;
                                 Game_PlayerBorn.plctrl[1] = 1;
                                 Game_PlayerBorn.plctrl[2] = 2;
-                                Game_PlayerBorn.plctrl[3] = 4;
+                                Game_PlayerBorn.plctrl[3] = (int)CTRL.CPU;
                                 Game_PlayerBorn.plchara[0] = Game_FinishJudge.plplchara[0];
                                 Game_PlayerBorn.plchara[1] = Game_FinishJudge.plplchara[2];
                                 Game_PlayerBorn.plchara[2] = Game_FinishJudge.plplchara[4];
@@ -124,7 +124,7 @@ public class Ready_ButtonCtrl : MonoBehaviour
                                 Game_PlayerBorn.plctrl[0] = 0;
                                 Game_PlayerBorn.plctrl[1] = 2;
                                 Game_PlayerBorn.plctrl[2] = 1;
-                                Game_PlayerBorn.plctrl[3] = 4;
+                                Game_PlayerBorn.plctrl[3] = (int)CTRL.CPU;
                                 Game_PlayerBorn.plchara[0] = Game_FinishJudge.plplchara[0];
                                 Game_PlayerBorn.plchara[1] = Game_FinishJudge.plplchara[4];
                                 Game_PlayerBorn.plchara[2] = Game_FinishJudge.plplchara[2];
@@ -137,7 +137,7 @@ public class Ready_ButtonCtrl : MonoBehaviour
                                 Game_PlayerBorn.plctrl[0] = 1;
                                 Game_PlayerBorn.plctrl[1] = 2;
                                 Game_PlayerBorn.plctrl[2] = 0;
-                                Game_PlayerBorn.plctrl[3] = 4;
+                                Game_PlayerBorn.plctrl[3] = (int)CTRL.CPU;
                                 Game_PlayerBorn.plchara[0] = Game_FinishJudge.plplchara[2];
                                 Game_PlayerBorn.plchara[1] = Game_FinishJudge.plplchara[4];
                                 Game_PlayerBorn.plchara[2] = Game_FinishJudge.plplchara[0];
@@ -185,7 +185,7 @@ public class Ready_ButtonCtrl : MonoBehaviour
                 {
                     //ＶＳ
                     for (i = 0; i < 4; i++) Game_PlayerBorn.plctrl[i] = i;
-                    for (i = Game_FinishJudge.playerc; i < 4; i++) Game_PlayerBorn.plctrl[i] = 4;
+                    for (i = Game_FinishJudge.playerc; i < 4; i++) Game_PlayerBorn.plctrl[i] = (int)CTRL.CPU;
                     for (i = Game_FinishJudge.plcpc; i < 4; i++) Game_PlayerBorn.plctrl[i] = -1; //Ｃｌｏｓｅ
                     Game_PlayerBorn.plchara[0] = Game_FinishJudge.plplchara[0];
                     Game_PlayerBorn.plchara[1] = Game_FinishJudge.plplchara[2];
@@ -198,7 +198,7 @@ public class Ready_ButtonCtrl : MonoBehaviour
                 // "1人目". kc_zone must be a valid index into kc_enemy.
                 GameObject.Find("Mess").GetComponent<Text>().text = (Game_FinishJudge.kc_zone + 1).ToString() + "人目";
                 for (i = 0; i < 4; i++) Game_PlayerBorn.plctrl[i] = i;
-                for (i = Game_FinishJudge.playerc; i < 4; i++) Game_PlayerBorn.plctrl[i] = 4;
+                for (i = Game_FinishJudge.playerc; i < 4; i++) Game_PlayerBorn.plctrl[i] = (int)CTRL.CPU;
                 for (i = Game_FinishJudge.plcpc; i < 4; i++) Game_PlayerBorn.plctrl[i] = -1; //Ｃｌｏｓｅ
                 Game_PlayerBorn.plchara[0] = Game_FinishJudge.plplchara[0];
                 Game_PlayerBorn.plchara[1] = Game_FinishJudge.kc_enemy[Game_FinishJudge.kc_zone];
@@ -208,7 +208,7 @@ public class Ready_ButtonCtrl : MonoBehaviour
             case 3: //ＳＶ
                 GameObject.Find("Mess").GetComponent<Text>().text = Game_FinishJudge.sv_zanki[0].ToString() + "　－　" + Game_FinishJudge.sv_zanki[1].ToString();
                 for (i = 0; i < 4; i++) Game_PlayerBorn.plctrl[i] = i;
-                for (i = Game_FinishJudge.playerc; i < 4; i++) Game_PlayerBorn.plctrl[i] = 4;
+                for (i = Game_FinishJudge.playerc; i < 4; i++) Game_PlayerBorn.plctrl[i] = (int)CTRL.CPU;
                 for (i = Game_FinishJudge.plcpc; i < 4; i++) Game_PlayerBorn.plctrl[i] = -1; //Ｃｌｏｓｅ
                 // sv_zanki is the count left on each side, and the count minus 1 picks that side's
                 // current fighter. A count of 0 would index -1 and throw.
