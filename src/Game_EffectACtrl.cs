@@ -2168,7 +2168,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 	/// </summary>
 	public void EBorn (GameObject o,int[] num,float x,float y,float z,int hoko,int playerid,int attacknum,int skillcolor,float[] settei) {
 		int a,b;
-		int[] m = new int[0];
+		int[] chrn = new int[0];
 		//取得用
 		if (eaTR == null) { //初回
 			eaTR = o.transform; //エフェクトA
@@ -2246,7 +2246,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 			case -1: //オープニング演出カウントダウン
 				switch (num[1]) {
 					case 0: //基礎設定（基本攻撃1発目）
-						m = new int[] { 200,201,202,203,204 };
+						chrn = new int[] { 200,201,202,203,204 };
 						eatrace = false;
 						eatlimit = (num[2] + 1) * 5;
 						eatx = 0f;
@@ -2263,13 +2263,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 12;
 								eaty = 28;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 12;
 								eaty = 24;
 								eatz = 0;
@@ -2279,13 +2279,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 19;
 								eaty = 27;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 18;
 								eaty = 24;
 								eatz = 0;
@@ -2293,20 +2293,20 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 8;
 						eaty = 37;
 						eatz = 0;
 						hitr[1] += 8;
 						break;
 					case 3: //ローキック
-						m = new int[] { 0 };
+						chrn = new int[] { 0 };
 						eatx = 14;
 						eaty = 14;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 15 };
+						chrn = new int[] { 15 };
 						eatx = 15;
 						eaty = 36;
 						eatz = 0;
@@ -2314,16 +2314,16 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 5: //残像撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 46 };
+								chrn = new int[] { 46 };
 								break;
 							case 1:
-								m = new int[] { 47 };
+								chrn = new int[] { 47 };
 								break;
 							case 2:
-								m = new int[] { 48 };
+								chrn = new int[] { 48 };
 								break;
 							case 3:
-								m = new int[] { 49 };
+								chrn = new int[] { 49 };
 								break;
 						}
 						eatrace = false;
@@ -2357,7 +2357,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 6: //藍撃始動
 						// -1 leaves Chr slot 0 unchanged, so slot 0 shows whatever sprite an
 						// earlier spawn put there.
-						m = new int[] { -1, 50, 51, 52 }; //次の動作で再表示
+						chrn = new int[] { -1, 50, 51, 52 }; //次の動作で再表示
 						eaatoffsetrank = -1;
 						eatx = (-num[2] + 1) * 20;
 						eaty = 42;
@@ -2365,7 +2365,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f, -4f, 0f, 32f, 40f, 32f };
 						break;
 					case 7: //崩撃
-						m = new int[] { 53 };
+						chrn = new int[] { 53 };
 						eatlimit = 4; //1フレーム
 						eatx = 23f;
 						eaty = 27f;
@@ -2396,13 +2396,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 20 };
+								chrn = new int[] { 20 };
 								eatx = 19;
 								eaty = 26;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 21 };
+								chrn = new int[] { 21 };
 								eatx = 18;
 								eaty = 20;
 								eatz = 0;
@@ -2412,13 +2412,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 25 };
+								chrn = new int[] { 25 };
 								eatx = 24;
 								eaty = 26;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 26 };
+								chrn = new int[] { 26 };
 								eatx = 21;
 								eaty = 25;
 								eatz = 0;
@@ -2426,25 +2426,25 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 29 };
+						chrn = new int[] { 29 };
 						eatx = 7;
 						eaty = 44;
 						eatz = 0;
 						break;
 					case 3: //ローキック
-						m = new int[] { 32 };
+						chrn = new int[] { 32 };
 						eatx = 19;
 						eaty = 17;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 4 };
+						chrn = new int[] { 4 };
 						eatx = 6;
 						eaty = 16;
 						eatz = 0;
 						break;
 					case 5: //ペルソナ：強
-						m = new int[] { 54 };
+						chrn = new int[] { 54 };
 						eatrace = false;
 						eatlimit = 600;
 						eaatshotdf = true;
@@ -2455,20 +2455,20 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f,0f,0f,24f,12f,20f };
 						break;
 					case 6: //藍撃
-						m = new int[] { 20 };
+						chrn = new int[] { 20 };
 						eatx = 25;
 						eaty = 23;
 						eatz = 0;
 						break;
 					case 7: //キック
-						m = new int[] { 28 };
+						chrn = new int[] { 28 };
 						eatx = 12;
 						eaty = 21;
 						eatz = 0;
 						hitr[1] += 8;
 						break;
 					case 8: //雷撃後
-						m = new int[] { 34 };
+						chrn = new int[] { 34 };
 						eaatoffsetrank = -1;
 						eatx = 12;
 						eaty = 28;
@@ -2489,13 +2489,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 16;
 								eaty = 25;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 15;
 								eaty = 21;
 								eatz = 0;
@@ -2505,13 +2505,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 25;
 								eaty = 24;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 21;
 								eaty = 20;
 								eatz = 0;
@@ -2519,26 +2519,26 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 9 };
+						chrn = new int[] { 9 };
 						eatx = 8;
 						eaty = 38;
 						eatz = 0;
 						hitr[1] += 8;
 						break;
 					case 3: //ローキック
-						m = new int[] { 10 };
+						chrn = new int[] { 10 };
 						eatx = 12;
 						eaty = 17;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 10 };
+						chrn = new int[] { 10 };
 						eatx = 15;
 						eaty = 16;
 						eatz = 0;
 						break;
 					case 5: //ペルソナ：強
-						m = new int[] { 55 };
+						chrn = new int[] { 55 };
 						eatrace = false;
 						eatlimit = 600;
 						eaatshotdf = true;
@@ -2549,7 +2549,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f,0f,0f,24f,12f,20f };
 						break;
 					case 6: //藍撃
-						m = new int[] { 56 };
+						chrn = new int[] { 56 };
 						eatx = 24;
 						eaty = 24;
 						eatz = 0;
@@ -2559,13 +2559,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 7: //電撃連射
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 57 };
+								chrn = new int[] { 57 };
 								break;
 							case 1:
-								m = new int[] { 58 };
+								chrn = new int[] { 58 };
 								break;
 							case 2:
-								m = new int[] { 59 };
+								chrn = new int[] { 59 };
 								break;
 						}
 						eatlimit = 10;
@@ -2598,13 +2598,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 12;
 								eaty = 28;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 12;
 								eaty = 24;
 								eatz = 0;
@@ -2614,13 +2614,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 19;
 								eaty = 27;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 18f;
 								eaty = 24f;
 								eatz = 0f;
@@ -2628,20 +2628,20 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 11;
 						eaty = 30;
 						eatz = 0;
 						hitr[1] += 12;
 						break;
 					case 3: //ローキック
-						m = new int[] { 0 };
+						chrn = new int[] { 0 };
 						eatx = 14;
 						eaty = 14;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 7 };
+						chrn = new int[] { 7 };
 						eatx = 15;
 						eaty = 21;
 						eatz = 0;
@@ -2649,16 +2649,16 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 5: //カルラ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 60 };
+								chrn = new int[] { 60 };
 								break;
 							case 1:
-								m = new int[] { 61 };
+								chrn = new int[] { 61 };
 								break;
 							case 2:
-								m = new int[] { 62 };
+								chrn = new int[] { 62 };
 								break;
 							case 3:
-								m = new int[] { 63 };
+								chrn = new int[] { 63 };
 								break;
 						}
 						eatrace = false;
@@ -2676,13 +2676,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 6: //藍撃
-						m = new int[] { 64 };
+						chrn = new int[] { 64 };
 						eatx = 12;
 						eaty = 14;
 						eatz = 0;
 						break;
 					case 7: //キック
-						m = new int[] { 65 };
+						chrn = new int[] { 65 };
 						eatx = 10;
 						eaty = 12;
 						eatz = 0;
@@ -2703,13 +2703,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 8;
 								eaty = 25;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 8;
 								eaty = 23;
 								eatz = 0;
@@ -2719,13 +2719,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 17;
 								eaty = 24;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 14;
 								eaty = 22;
 								eatz = 0;
@@ -2733,26 +2733,26 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 9;
 						eaty = 29;
 						eatz = 0;
 						hitr[1] += 12;
 						break;
 					case 3: //ローキック
-						m = new int[] { 11 };
+						chrn = new int[] { 11 };
 						eatx = 9;
 						eaty = 16;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 6;
 						eaty = 30;
 						eatz = 0;
 						break;
 					case 5: //ドラゴン
-						m = new int[] { 68,67,66 };
+						chrn = new int[] { 68,67,66 };
 						eatx = 14;
 						eaty = 22;
 						eatz = 0;
@@ -2760,13 +2760,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 6: //雷撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 69 };
+								chrn = new int[] { 69 };
 								break;
 							case 1:
-								m = new int[] { 70 };
+								chrn = new int[] { 70 };
 								break;
 							case 2:
-								m = new int[] { 71 };
+								chrn = new int[] { 71 };
 								break;
 						}
 						eatlimit = 10;
@@ -2777,7 +2777,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						eacvy = 3.5f;
 						break;
 					case 7: //蹴舞
-						m = new int[] { 74, 73, 72 };
+						chrn = new int[] { 74, 73, 72 };
 						eaatoffsetrank = -1;
 						eatx = 16f * num[2];
 						eaty = 3f;
@@ -2808,13 +2808,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 8;
 								eaty = 22;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 8;
 								eaty = 20;
 								eatz = 0;
@@ -2824,13 +2824,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 32 };
+								chrn = new int[] { 32 };
 								eatx = 25;
 								eaty = 15;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 33 };
+								chrn = new int[] { 33 };
 								eatx = 22;
 								eaty = 9;
 								eatz = 0;
@@ -2838,20 +2838,20 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 9;
 						eaty = 26;
 						eatz = 0;
 						hitr[1] += 12;
 						break;
 					case 3: //ローキック
-						m = new int[] { 11 };
+						chrn = new int[] { 11 };
 						eatx = 9;
 						eaty = 14;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 6;
 						eaty = 27;
 						eatz = 0;
@@ -2865,7 +2865,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 								eatlimit = 216000; //1時間
 								break;
 							case 0:
-								m = new int[] { 32 };
+								chrn = new int[] { 32 };
 								break;
 						}
 						eatx = 19;
@@ -2873,14 +2873,14 @@ public class Game_EffectACtrl : MonoBehaviour {
 						eatz = 0;
 						break;
 					case 6: //ローキック
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 9;
 						eaty = 26;
 						eatz = 0;
 						hitr[1] += 12;
 						break;
 					case 7: //雷撃後
-						m = new int[] { 18 };
+						chrn = new int[] { 18 };
 						eatx = -2;
 						eaty = -1;
 						eatz = 0;
@@ -2898,13 +2898,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 2 };
+								chrn = new int[] { 2 };
 								eatx = 6;
 								eaty = 24;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 3 };
+								chrn = new int[] { 3 };
 								eatx = 9;
 								eaty = 22;
 								eatz = 0;
@@ -2914,13 +2914,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 6 };
+								chrn = new int[] { 6 };
 								eatx = 11;
 								eaty = 20;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 7 };
+								chrn = new int[] { 7 };
 								eatx = 11;
 								eaty = 19;
 								eatz = 0;
@@ -2928,38 +2928,38 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 5;
 						eaty = 27;
 						eatz = 0;
 						hitr[1] += 8;
 						break;
 					case 3: //ローキック
-						m = new int[] { 0 };
+						chrn = new int[] { 0 };
 						eatx = 10;
 						eaty = 11;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 7 };
+						chrn = new int[] { 7 };
 						eatx = 13;
 						eaty = 18;
 						eatz = 0;
 						break;
 					case 5: //ペルソナ強
-						m = new int[] { 54 };
+						chrn = new int[] { 54 };
 						eatx = 16;
 						eaty = 17;
 						eatz = 0;
 						break;
 					case 6: //蹴舞刹那
-						m = new int[] { 75,76,77 };
+						chrn = new int[] { 75,76,77 };
 						eatx = num[2] * 8 + 24;
 						eaty = 12;
 						eatz = 0;
 						break;
 					case 7: //蹴舞弧月
-						m = new int[] { 75,76,77 };
+						chrn = new int[] { 75,76,77 };
 						eatrace = false;
 						eatx = num[2] * 8 + 84;
 						eaty = 12;
@@ -2971,9 +2971,9 @@ public class Game_EffectACtrl : MonoBehaviour {
 						// num[2] is split into a quarter-turn (num[2]/3, integer division) and a
 						// position within it (num[2]%3), which picks the sprite pair and flipY.
 						if (num[2] % 3 == 1) {
-							m = new int[] { 79,78 };
+							chrn = new int[] { 79,78 };
 						} else {
-							m = new int[] { 81,80 };
+							chrn = new int[] { 81,80 };
 						}
 						for (a = 0; a < 2; a++) {
 							eacTR[a].localRotation = Quaternion.Euler(0f, 0f, Mathf.FloorToInt(num[2] / 3) * 90f);
@@ -3011,13 +3011,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 2 };
+								chrn = new int[] { 2 };
 								eatx = 8;
 								eaty = 24;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 3 };
+								chrn = new int[] { 3 };
 								eatx = 7;
 								eaty = 22;
 								eatz = 0;
@@ -3027,13 +3027,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 6 };
+								chrn = new int[] { 6 };
 								eatx = 11;
 								eaty = 20;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 7 };
+								chrn = new int[] { 7 };
 								eatx = 11;
 								eaty = 19;
 								eatz = 0;
@@ -3041,26 +3041,26 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 4 };
+						chrn = new int[] { 4 };
 						eatx = 5;
 						eaty = 29;
 						eatz = 0;
 						hitr[1] += 8;
 						break;
 					case 3: //ローキック
-						m = new int[] { 13 };
+						chrn = new int[] { 13 };
 						eatx = 10;
 						eaty = 14;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 13 };
+						chrn = new int[] { 13 };
 						eatx = 7;
 						eaty = 22;
 						eatz = 0;
 						break;
 					case 5: //ペルソナ
-						m = new int[] { 4 };
+						chrn = new int[] { 4 };
 						eatx = 7;
 						eaty = 25;
 						eatz = 0;
@@ -3069,25 +3069,25 @@ public class Game_EffectACtrl : MonoBehaviour {
 						switch (num[2]) {
 							case 0:
 							case 1:
-								m = new int[] { 2 };
+								chrn = new int[] { 2 };
 								eatx = 8f;
 								eaty = 24f;
 								eatz = 0f;
 								break;
 							case 2:
-								m = new int[] { 4 };
+								chrn = new int[] { 4 };
 								eatx = 5;
 								eaty = 29;
 								eatz = 0;
 								break;
 							case 3:
-								m = new int[] { 6 };
+								chrn = new int[] { 6 };
 								eatx = 11;
 								eaty = 20;
 								eatz = 0;
 								break;
 							case 4:
-								m = new int[] { 13 };
+								chrn = new int[] { 13 };
 								eatx = 11;
 								eaty = 22;
 								eatz = 0;
@@ -3095,7 +3095,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 7: //電撃連射
-						m = new int[] { 82, 83, 37, 38 };
+						chrn = new int[] { 82, 83, 37, 38 };
 						eatlimit = 6;
 						eaatoffsetrank = -1;
 						eatx = 11;
@@ -3130,13 +3130,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 14;
 								eaty = 33;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 14;
 								eaty = 29;
 								eatz = 0;
@@ -3146,13 +3146,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 24;
 								eaty = 32;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 22;
 								eaty = 28;
 								eatz = 0;
@@ -3160,20 +3160,20 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 9 };
+						chrn = new int[] { 9 };
 						eatx = 12;
 						eaty = 54;
 						eatz = 0;
 						hitr[1] += 8;
 						break;
 					case 3: //ローキック
-						m = new int[] { 10 };
+						chrn = new int[] { 10 };
 						eatx = 16;
 						eaty = 22;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 12;
 						eaty = 47;
 						eatz = 0;
@@ -3185,7 +3185,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 								eatlimit = 216000; //1時間
 								break;
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								break;
 						}
 						eatx = 20f;
@@ -3193,7 +3193,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						eatz = 0f;
 						break;
 					case 6: //雷撃時乱舞
-						m = new int[] { 46 };
+						chrn = new int[] { 46 };
 						eatrace = false;
 						eatlimit = 24;
 						eaatshotdf = true;
@@ -3206,19 +3206,19 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 7: //雷撃落下地点処理
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 10 };
+								chrn = new int[] { 10 };
 								eatx = 16;
 								eaty = 22;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 24;
 								eaty = 32;
 								eatz = 0;
 								break;
 							case 2:
-								m = new int[] { 8 };
+								chrn = new int[] { 8 };
 								eatx = 12;
 								eaty = 47;
 								eatz = 0;
@@ -3226,7 +3226,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 8: //伸脚
-						m = new int[] { 85, 84 };
+						chrn = new int[] { 85, 84 };
 						eaatoffsetrank = -1;
 						eatx = 6;
 						eaty = 26;
@@ -3252,13 +3252,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 12;
 								eaty = 28;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 12;
 								eaty = 24;
 								eatz = 0;
@@ -3268,13 +3268,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 14;
 								eaty = 16;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 14;
 								eaty = 11;
 								eatz = 0;
@@ -3282,26 +3282,26 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 9 };
+						chrn = new int[] { 9 };
 						eatx = 8;
 						eaty = 44;
 						eatz = 0;
 						hitr[1] += 8;
 						break;
 					case 3: //ローキック
-						m = new int[] { 10 };
+						chrn = new int[] { 10 };
 						eatx = 13;
 						eaty = 19;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 11;
 						eaty = 30;
 						eatz = 0;
 						break;
 					case 5: //崩撃
-						m = new int[] { 86 };
+						chrn = new int[] { 86 };
 						eatrace = false;
 						eatlimit = 600;
 						eaatshotdf = true;
@@ -3312,7 +3312,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f,0f,0f,24f,12f,20f };
 						break;
 					case 6: //キック
-						m = new int[] { 87 };
+						chrn = new int[] { 87 };
 						eatrace = false;
 						eatlimit = 600;
 						eaatshotdf = true;
@@ -3324,7 +3324,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f,0f,0f,24f,24f,32f };
 						break;
 					case 7: //雷撃
-						m = new int[] { 88 };
+						chrn = new int[] { 88 };
 						eaatoffsetrank = -1;
 						eatx = 14;
 						eaty = 16;
@@ -3349,13 +3349,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 4 };
+								chrn = new int[] { 4 };
 								eatx = 6;
 								eaty = 16;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 5 };
+								chrn = new int[] { 5 };
 								eatx = 6;
 								eaty = 16;
 								eatz = 0;
@@ -3365,13 +3365,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 12;
 								eaty = 16;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 12;
 								eaty = 11;
 								eatz = 0;
@@ -3379,20 +3379,20 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 9;
 						eaty = 29;
 						eatz = 0;
 						hitr[1] += 12;
 						break;
 					case 3: //ローキック
-						m = new int[] { 0 };
+						chrn = new int[] { 0 };
 						eatx = 12;
 						eaty = 13;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 89 };
+						chrn = new int[] { 89 };
 						eatx = 13;
 						eaty = 19;
 						eatz = 0;
@@ -3404,7 +3404,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 								eatlimit = 216000; //1時間
 								break;
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								break;
 						}
 						eatx = 10;
@@ -3412,7 +3412,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						eatz = 0;
 						break;
 					case 6: //乱撃雷
-						m = new int[] { 93, 90, 91, 92 };
+						chrn = new int[] { 93, 90, 91, 92 };
 						eatx = 19;
 						eaty = 16;
 						eatz = 0;
@@ -3420,7 +3420,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f,0f,0f,24f,12f,20f };
 						break;
 					case 7: //キック
-						m = new int[] { 17 };
+						chrn = new int[] { 17 };
 						eatx = 8;
 						eaty = 10;
 						eatz = 0;
@@ -3440,13 +3440,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 22 };
+								chrn = new int[] { 22 };
 								eatx = 23f;
 								eaty = 28f;
 								eatz = 0f;
 								break;
 							case 1:
-								m = new int[] { 23 };
+								chrn = new int[] { 23 };
 								eatx = 21;
 								eaty = 21;
 								eatz = 0;
@@ -3456,13 +3456,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 25 };
+								chrn = new int[] { 25 };
 								eatx = 28f;
 								eaty = 26f;
 								eatz = 0f;
 								break;
 							case 1:
-								m = new int[] { 26 };
+								chrn = new int[] { 26 };
 								eatx = 24;
 								eaty = 24;
 								eatz = 0;
@@ -3470,25 +3470,25 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 29 };
+						chrn = new int[] { 29 };
 						eatx = 11;
 						eaty = 48;
 						eatz = 0;
 						break;
 					case 3: //ローキック
-						m = new int[] { 32 };
+						chrn = new int[] { 32 };
 						eatx = 23;
 						eaty = 17;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 32 };
+						chrn = new int[] { 32 };
 						eatx = 23;
 						eaty = 17;
 						eatz = 0;
 						break;
 					case 5: //キック
-						m = new int[] { 34 };
+						chrn = new int[] { 34 };
 						eatx = 24;
 						eaty = 27;
 						eatz = 0;
@@ -3509,13 +3509,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 12;
 								eaty = 28;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 12;
 								eaty = 24;
 								eatz = 0;
@@ -3525,13 +3525,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 19;
 								eaty = 27;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 18f;
 								eaty = 24f;
 								eatz = 0f;
@@ -3539,26 +3539,26 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 8;
 						eaty = 37;
 						eatz = 0;
 						hitr[1] += 8;
 						break;
 					case 3: //ローキック
-						m = new int[] { 11 };
+						chrn = new int[] { 11 };
 						eatx = 9;
 						eaty = 17;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 8;
 						eaty = 37;
 						eatz = 0;
 						break;
 					case 5: //ペルソナ：強
-						m = new int[] { 94 };
+						chrn = new int[] { 94 };
 						eatrace = false;
 						eatlimit = 600;
 						eaatshotdf = true;
@@ -3569,7 +3569,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f,0f,0f,24f,12f,20f };
 						break;
 					case 6: //カルラ（何もない）
-						m = new int[] { 94 };
+						chrn = new int[] { 94 };
 						eatrace = false;
 						eatlimit = 600;
 						eaatshotdf = true;
@@ -3580,7 +3580,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f,0f,0f,24f,12f,20f };
 						break;
 					case 7: //キック
-						m = new int[] { 94 };
+						chrn = new int[] { 94 };
 						for (a = 0; a < 2; a++) {
 							eacTR[a].localRotation = Quaternion.Euler(0f, 0f, 90f);
 						}
@@ -3615,13 +3615,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 2 };
+								chrn = new int[] { 2 };
 								eatx = 10;
 								eaty = 30;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 3 };
+								chrn = new int[] { 3 };
 								eatx = 9;
 								eaty = 28;
 								eatz = 0;
@@ -3631,13 +3631,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 6 };
+								chrn = new int[] { 6 };
 								eatx = 16;
 								eaty = 24;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 7 };
+								chrn = new int[] { 7 };
 								eatx = 12;
 								eaty = 24;
 								eatz = 0;
@@ -3645,20 +3645,20 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 9 };
+						chrn = new int[] { 9 };
 						eatx = 8;
 						eaty = 44;
 						eatz = 0;
 						hitr[1] += 8;
 						break;
 					case 3: //ローキック
-						m = new int[] { 11 };
+						chrn = new int[] { 11 };
 						eatx = 9;
 						eaty = 17;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 13 };
+						chrn = new int[] { 13 };
 						eatx = 14;
 						eaty = 28;
 						eatz = 0;
@@ -3666,16 +3666,16 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 5: //残影撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 46 };
+								chrn = new int[] { 46 };
 								break;
 							case 1:
-								m = new int[] { 47 };
+								chrn = new int[] { 47 };
 								break;
 							case 2:
-								m = new int[] { 48 };
+								chrn = new int[] { 48 };
 								break;
 							case 3:
-								m = new int[] { 49 };
+								chrn = new int[] { 49 };
 								break;
 						}
 						eatrace = false;
@@ -3693,13 +3693,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 6: //藍撃
-						m = new int[] { 13 };
+						chrn = new int[] { 13 };
 						eatx = 14;
 						eaty = 28;
 						eatz = 0;
 						break;
 					case 7: //キック
-						m = new int[] { 13 };
+						chrn = new int[] { 13 };
 						eatx = 22;
 						eaty = 17;
 						eatz = 0;
@@ -3718,13 +3718,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 20 };
+								chrn = new int[] { 20 };
 								eatx = 19;
 								eaty = 26;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 21 };
+								chrn = new int[] { 21 };
 								eatx = 18;
 								eaty = 20;
 								eatz = 0;
@@ -3734,13 +3734,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 20 };
+								chrn = new int[] { 20 };
 								eatx = 26;
 								eaty = 25;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 21 };
+								chrn = new int[] { 21 };
 								eatx = 21;
 								eaty = 20;
 								eatz = 0;
@@ -3748,19 +3748,19 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 29 };
+						chrn = new int[] { 29 };
 						eatx = 7;
 						eaty = 42;
 						eatz = 0;
 						break;
 					case 3: //ローキック
-						m = new int[] { 0 };
+						chrn = new int[] { 0 };
 						eatx = 12;
 						eaty = 13;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 20 };
+						chrn = new int[] { 20 };
 						eatx = 24;
 						eaty = 26;
 						eatz = 0;
@@ -3772,7 +3772,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 								eatlimit = 216000; //1時間
 								break;
 							case 0:
-								m = new int[] { 32 };
+								chrn = new int[] { 32 };
 								break;
 						}
 						eatx = 21;
@@ -3780,13 +3780,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 						eatz = 0;
 						break;
 					case 6: //回避レーザー
-						m = new int[] { 95, 96, 95 };
+						chrn = new int[] { 95, 96, 95 };
 						eatx = 18;
 						eaty = 17;
 						eatz = -4;
 						break;
 					case 7: //蹴り
-						m = new int[] { 20 };
+						chrn = new int[] { 20 };
 						eatx = 26;
 						eaty = 25;
 						eatz = 0;
@@ -3804,13 +3804,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 6;
 								eaty = 22;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 6;
 								eaty = 20;
 								eatz = 0;
@@ -3820,13 +3820,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 6 };
+								chrn = new int[] { 6 };
 								eatx = 11;
 								eaty = 20;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 7 };
+								chrn = new int[] { 7 };
 								eatx = 11;
 								eaty = 19;
 								eatz = 0;
@@ -3834,20 +3834,20 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 5;
 						eaty = 27;
 						eatz = 0;
 						hitr[1] += 8;
 						break;
 					case 3: //ローキック
-						m = new int[] { 15 };
+						chrn = new int[] { 15 };
 						eatx = 13;
 						eaty = 30;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 15 };
+						chrn = new int[] { 15 };
 						eatx = 13;
 						eaty = 30;
 						eatz = 0;
@@ -3855,7 +3855,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 5: //崩撃
 					case 6: //雷撃
 					case 7: //キック
-						m = new int[] { 98, 97 };
+						chrn = new int[] { 98, 97 };
 						switch (num[2]) {
 							case 0:
 								eatx = 8;
@@ -3890,13 +3890,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 10;
 								eaty = 25;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 8;
 								eaty = 23;
 								eatz = 0;
@@ -3906,13 +3906,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 17;
 								eaty = 24;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 14;
 								eaty = 22;
 								eatz = 0;
@@ -3920,26 +3920,26 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 9;
 						eaty = 29;
 						eatz = 0;
 						hitr[1] += 12;
 						break;
 					case 3: //ローキック
-						m = new int[] { 10 };
+						chrn = new int[] { 10 };
 						eatx = 12;
 						eaty = 17;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 4 };
+						chrn = new int[] { 4 };
 						eatx = 7;
 						eaty = 34;
 						eatz = 0;
 						break;
 					case 5: //ペルソナ強
-						m = new int[] { 99 };
+						chrn = new int[] { 99 };
 						eatrace = false;
 						eatlimit = 600;
 						eaatshotdf = true;
@@ -3953,19 +3953,19 @@ public class Game_EffectACtrl : MonoBehaviour {
 						switch (num[2]) {
 							case 0:
 							case 1:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 10;
 								eaty = 25;
 								eatz = 0;
 								break;
 							case 2:
-								m = new int[] { 10 };
+								chrn = new int[] { 10 };
 								eatx = 12;
 								eaty = 17;
 								eatz = 0;
 								break;
 							case 3:
-								m = new int[] { 8 };
+								chrn = new int[] { 8 };
 								eatx = 9;
 								eaty = 29;
 								eatz = 0;
@@ -3973,7 +3973,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 7: //キック
-						m = new int[] { 0 };
+						chrn = new int[] { 0 };
 						eatlimit = 4;
 						eatx = 21;
 						eaty = 24;
@@ -3993,13 +3993,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 8;
 								eaty = 32;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 8;
 								eaty = 30;
 								eatz = 0;
@@ -4009,13 +4009,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 15;
 								eaty = 32;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 12;
 								eaty = 30;
 								eatz = 0;
@@ -4023,26 +4023,26 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 7;
 						eaty = 38;
 						eatz = 0;
 						hitr[1] += 8;
 						break;
 					case 3: //ローキック
-						m = new int[] { 10 };
+						chrn = new int[] { 10 };
 						eatx = 12;
 						eaty = 27;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 0 };
+						chrn = new int[] { 0 };
 						eatx = 17;
 						eaty = 32;
 						eatz = 0;
 						break;
 					case 5: //ハンマースイープ
-						m = new int[] { 100,101 };
+						chrn = new int[] { 100,101 };
 						eatlimit = 216000; //1時間
 						eaatoffsetrank = -1;
 						// Grid layout: column num[2]/4 and row num[2]%4. For example, num[2] 5
@@ -4054,16 +4054,16 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 6: //サードアイ
 						switch (num[2] % 5) {
 							case 0:
-								m = new int[] { 102, 104 };
+								chrn = new int[] { 102, 104 };
 								for (a = 0; a < 2; a++) {
 									eacTR[a].localRotation = Quaternion.Euler(0f, 0f, 180f);
 								}
 								break;
 							case 4:
-								m = new int[] { 102, 104 };
+								chrn = new int[] { 102, 104 };
 								break;
 							default:
-								m = new int[] { 103, 104 };
+								chrn = new int[] { 103, 104 };
 								break;
 						}
 						eatrace = false;
@@ -4100,13 +4100,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 10;
 								eaty = 28;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 10;
 								eaty = 24;
 								eatz = 0;
@@ -4116,25 +4116,25 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 105 };
+								chrn = new int[] { 105 };
 								eatx = 20;
 								eaty = 32;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 105 };
+								chrn = new int[] { 105 };
 								eatx = 36;
 								eaty = 32;
 								eatz = 0;
 								break;
 							case 2:
-								m = new int[] { 105 };
+								chrn = new int[] { 105 };
 								eatx = 16;
 								eaty = 30;
 								eatz = 0;
 								break;
 							case 3:
-								m = new int[] { 105 };
+								chrn = new int[] { 105 };
 								eatx = 30;
 								eaty = 26;
 								eatz = 0;
@@ -4142,14 +4142,14 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 8;
 						eaty = 37;
 						eatz = 0;
 						hitr[1] += 8;
 						break;
 					case 3: //ローキック
-						m = new int[] { 11 };
+						chrn = new int[] { 11 };
 						eatx = 9;
 						eaty = 17;
 						eatz = 0;
@@ -4157,13 +4157,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 4: //ハンマー
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 105 };
+								chrn = new int[] { 105 };
 								eatx = 16;
 								eaty = 32;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 105 };
+								chrn = new int[] { 105 };
 								eatx = 28;
 								eaty = 32;
 								eatz = 0;
@@ -4171,7 +4171,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 5: //偶数番
-						m = new int[] { 105 };
+						chrn = new int[] { 105 };
 						// Each index sits 4 further back and moves faster. For example, num[2] 1
 						// gives eatx -3 and a speed of 16.5.
 						eatx = (num[2] + 1) * -4 + 5;
@@ -4181,7 +4181,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f,0f,0f,12f, 12f,20f };
 						break;
 					case 6: //奇数番
-						m = new int[] { 105 };
+						chrn = new int[] { 105 };
 						eatx = (num[2] + 1) * -4 + 5;
 						eaty = 32;
 						eatz = 0;
@@ -4205,13 +4205,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 2 };
+								chrn = new int[] { 2 };
 								eatx = 10;
 								eaty = 27;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 3 };
+								chrn = new int[] { 3 };
 								eatx = 9;
 								eaty = 27;
 								eatz = 0;
@@ -4221,13 +4221,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 6 };
+								chrn = new int[] { 6 };
 								eatx = 14;
 								eaty = 22;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 7 };
+								chrn = new int[] { 7 };
 								eatx = 12;
 								eaty = 21;
 								eatz = 0;
@@ -4235,32 +4235,32 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 9;
 						eaty = 29;
 						eatz = 0;
 						hitr[1] += 12;
 						break;
 					case 3: //ローキック
-						m = new int[] { 11 };
+						chrn = new int[] { 11 };
 						eatx = 9;
 						eaty = 16;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 106 };
+						chrn = new int[] { 106 };
 						eatx = 26;
 						eaty = 25;
 						eatz = 0;
 						break;
 					case 5: //チャージ振動波
-						m = new int[] { 107,108 };
+						chrn = new int[] { 107,108 };
 						eatx = 38;
 						eaty = 24;
 						eatz = 0;
 						break;
 					case 6: //ガード解除
-						m = new int[] { 111,110,109 };
+						chrn = new int[] { 111,110,109 };
 						eatrace = false;
 						eatlimit = 3642;
 						eaatoffsetrank = -1;
@@ -4270,7 +4270,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitf = 0;
 						break;
 					case 7: //アッパー始動
-						m = new int[] { 112 };
+						chrn = new int[] { 112 };
 						eatlimit = 8;
 						eatx = 10;
 						eaty = 25.5f;
@@ -4293,13 +4293,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 2 };
+								chrn = new int[] { 2 };
 								eatx = 12;
 								eaty = 33;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 3 };
+								chrn = new int[] { 3 };
 								eatx = 13;
 								eaty = 32;
 								eatz = 0;
@@ -4309,13 +4309,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 6 };
+								chrn = new int[] { 6 };
 								eatx = 18;
 								eaty = 26;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 7 };
+								chrn = new int[] { 7 };
 								eatx = 13;
 								eaty = 25;
 								eatz = 0;
@@ -4323,26 +4323,26 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 9 };
+						chrn = new int[] { 9 };
 						eatx = 10;
 						eaty = 49;
 						eatz = 0;
 						hitr[1] += 8;
 						break;
 					case 3: //ローキック
-						m = new int[] { 40,44,114,115 };
+						chrn = new int[] { 40,44,114,115 };
 						eatx = 14;
 						eaty = 0;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 0 };
+						chrn = new int[] { 0 };
 						eatx = 17;
 						eaty = 17;
 						eatz = 0;
 						break;
 					case 5: //ボディブロー
-						m = new int[] { 113,40,44,114,115 };
+						chrn = new int[] { 113,40,44,114,115 };
 						eatrace = false;
 						eatlimit = 40;
 						eatx = 14;
@@ -4352,13 +4352,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f,0f,0f,12f,12f,20f };
 						break;
 					case 6: //キック
-						m = new int[] { 40,44,114,115 };
+						chrn = new int[] { 40,44,114,115 };
 						eatx = 25;
 						eaty = 31;
 						eatz = 0;
 						break;
 					case 7: //短射撃
-						m = new int[] { 118,117,116 };
+						chrn = new int[] { 118,117,116 };
 						eaatoffsetrank = -1;
 						eatx = 16f * (num[2] - 1.5f);
 						eaty = 3f;
@@ -4390,13 +4390,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 14;
 								eaty = 31;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 12;
 								eaty = 28;
 								eatz = 0;
@@ -4406,13 +4406,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 13 };
+								chrn = new int[] { 13 };
 								eatx = 16;
 								eaty = 31;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 14 };
+								chrn = new int[] { 14 };
 								eatx = 16;
 								eaty = 26;
 								eatz = 0;
@@ -4420,20 +4420,20 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 14;
 						eaty = 34;
 						eatz = 0;
 						hitr[1] += 12;
 						break;
 					case 3: //ローキック
-						m = new int[] { 13 };
+						chrn = new int[] { 13 };
 						eatx = 17;
 						eaty = 19;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 13 };
+						chrn = new int[] { 13 };
 						eatx = 16;
 						eaty = 31;
 						eatz = 0;
@@ -4441,16 +4441,16 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 5: //ペルソナ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 60 };
+								chrn = new int[] { 60 };
 								break;
 							case 1:
-								m = new int[] { 61 };
+								chrn = new int[] { 61 };
 								break;
 							case 2:
-								m = new int[] { 62 };
+								chrn = new int[] { 62 };
 								break;
 							case 3:
-								m = new int[] { 63 };
+								chrn = new int[] { 63 };
 								break;
 						}
 						eatrace = false;
@@ -4468,14 +4468,14 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 6: //藍撃
-						m = new int[] { 65 };
+						chrn = new int[] { 65 };
 						eatx = 18;
 						eaty = 17;
 						eatz = 0;
 						hitr[1] -= 8;
 						break;
 					case 7: //キック
-						m = new int[] { 44,43 };
+						chrn = new int[] { 44,43 };
 						eatlimit = 8;
 						eatx = 23;
 						eaty = 33;
@@ -4495,7 +4495,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //ドラゴンアッパー
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatlimit = 4;
 								eaatshotdf = true;
 								eatx = 14;
@@ -4504,7 +4504,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 								eacvx = 16 * hoko;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatlimit = 4;
 								eaatshotdf = true;
 								eatx = 14;
@@ -4518,16 +4518,16 @@ public class Game_EffectACtrl : MonoBehaviour {
 						break;
 					case 1: //ドラゴンアッパー振動
 						if (num[2] == 0) {
-							m = new int[] { 119 };
+							chrn = new int[] { 119 };
 						} else {
-							m = new int[] { 120 };
+							chrn = new int[] { 120 };
 						}
 						eatx = num[2] * 24 + 14;
 						eaty = 12;
 						eatz = 0;
 						break;
 					case 2: //ドラゴンハンマー
-						m = new int[] {121};
+						chrn = new int[] {121};
 						eatrace = false;
 						eatlimit = 600;
 						eaatshotdf = true;
@@ -4538,7 +4538,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f,0f,0f,24f,12f,20f };
 						break;
 					case 3: //ドラゴンスラッシュ
-						m = new int[] {121};
+						chrn = new int[] {121};
 						eatrace = false;
 						eatlimit = 600;
 						eaatshotdf = true;
@@ -4549,7 +4549,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f,0f,0f,24f,12f,20f };
 						break;
 					case 4: //ハンマー振動
-						m = new int[] { 40,44,114,115 };
+						chrn = new int[] { 40,44,114,115 };
 						eatlimit = 10;
 						eaatoffsetrank = -1;
 						eatx = Mathf.Cos(((eat + (num[2] * 4)) * 30) * Mathf.Deg2Rad) * 24f;
@@ -4581,13 +4581,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 122 };
+								chrn = new int[] { 122 };
 								eatx = 33;
 								eaty = 38;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 123 };
+								chrn = new int[] { 123 };
 								eatx = 29;
 								eaty = 25;
 								eatz = 0;
@@ -4595,7 +4595,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 1: //ドラゴンアッパー振動
-						m = new int[] { 124 };
+						chrn = new int[] { 124 };
 						switch (num[2]) {
 							case 0:
 								eatx = 32;
@@ -4611,25 +4611,25 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //ドラゴンハンマー
-						m = new int[] { 126 };
+						chrn = new int[] { 126 };
 						eatx = 20;
 						eaty = 63;
 						eatz = 0;
 						break;
 					case 3: //ドラゴンスラッシュ
-						m = new int[] { 127 };
+						chrn = new int[] { 127 };
 						eatx = 32;
 						eaty = 34;
 						eatz = 0;
 						break;
 					case 4: //ハンマー振動
-						m = new int[] { 124 };
+						chrn = new int[] { 124 };
 						eatx = 32;
 						eaty = 38.5f;
 						eatz = -1f;
 						break;
 					case 5: //強の
-						m = new int[] { 128 };
+						chrn = new int[] { 128 };
 						eatx = 0.5f;
 						eaty = 63.5f;
 						eatz = 0;
@@ -4638,14 +4638,14 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 6: //雷撃後
-						m = new int[] { -1, 129, 130, 131 };
+						chrn = new int[] { -1, 129, 130, 131 };
 						eatx = num[2] * 24 + 28;
 						eaty = 12;
 						eatz = 0;
 						hitf = 0;
 						break;
 					case 7: //雷撃後
-						m = new int[] { 132 };
+						chrn = new int[] { 132 };
 						eaatoffsetrank = -1;
 						eatx = 32;
 						eaty = num[2] * 24 + 28;
@@ -4665,13 +4665,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 22 };
+								chrn = new int[] { 22 };
 								eatx = 28f;
 								eaty = 33f;
 								eatz = 0f;
 								break;
 							case 1:
-								m = new int[] { 23 };
+								chrn = new int[] { 23 };
 								eatx = 26;
 								eaty = 24;
 								eatz = 0;
@@ -4681,13 +4681,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 20 };
+								chrn = new int[] { 20 };
 								eatx = 37;
 								eaty = 31;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 21 };
+								chrn = new int[] { 21 };
 								eatx = 30;
 								eaty = 22;
 								eatz = 0;
@@ -4695,19 +4695,19 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 28 };
+						chrn = new int[] { 28 };
 						eatx = 11;
 						eaty = 54;
 						eatz = 0;
 						break;
 					case 3: //ローキック
-						m = new int[] { 31 };
+						chrn = new int[] { 31 };
 						eatx = 24;
 						eaty = 27;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 28 };
+						chrn = new int[] { 28 };
 						eatx = 11;
 						eaty = 54;
 						eatz = 0;
@@ -4720,7 +4720,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 								eatlimit = 216000; //1時間
 								break;
 							case 0:
-								m = new int[] { 25 };
+								chrn = new int[] { 25 };
 								break;
 						}
 						eatx = 26;
@@ -4728,7 +4728,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						eatz = 0;
 						break;
 					case 6: //彗星
-						m = new int[] { 95, 96, 95 };
+						chrn = new int[] { 95, 96, 95 };
 						eatx = 34;
 						eaty = 31;
 						eatz = 0;
@@ -4737,7 +4737,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 7: //キック
-						m = new int[] { 35 };
+						chrn = new int[] { 35 };
 						eatx = 27;
 						eaty = 30;
 						eatz = 0;
@@ -4756,13 +4756,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 2 };
+								chrn = new int[] { 2 };
 								eatx = 9;
 								eaty = 31;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 3 };
+								chrn = new int[] { 3 };
 								eatx = 9;
 								eaty = 31;
 								eatz = 0;
@@ -4772,13 +4772,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 13 };
+								chrn = new int[] { 13 };
 								eatx = 12;
 								eaty = 29;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 14 };
+								chrn = new int[] { 14 };
 								eatx = 12;
 								eaty = 26;
 								eatz = 0;
@@ -4786,26 +4786,26 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 9;
 						eaty = 33;
 						eatz = 0;
 						hitr[1] += 12;
 						break;
 					case 3: //ローキック
-						m = new int[] { 0 };
+						chrn = new int[] { 0 };
 						eatx = 13;
 						eaty = 17;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 13 };
+						chrn = new int[] { 13 };
 						eatx = 12;
 						eaty = 29;
 						eatz = 0;
 						break;
 					case 5: //崩撃
-						m = new int[] { 19 };
+						chrn = new int[] { 19 };
 						eatx = 0;
 						eaty = 0;
 						eatz = 0;
@@ -4814,13 +4814,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 6: //キック
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 83 };
+								chrn = new int[] { 83 };
 								break;
 							case 1:
-								m = new int[] { 37 };
+								chrn = new int[] { 37 };
 								break;
 							case 2:
-								m = new int[] { 38 };
+								chrn = new int[] { 38 };
 								break;
 						}
 						eatlimit = 10;
@@ -4831,7 +4831,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						eacvy = 3.5f;
 						break;
 					case 7: //伸脚
-						m = new int[] { 132 };
+						chrn = new int[] { 132 };
 						eaatoffsetrank = -1;
 						eatx = 20;
 						eaty = num[2] * 24 + 16;
@@ -4868,13 +4868,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 4 };
+								chrn = new int[] { 4 };
 								eatx = 8;
 								eaty = 23;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 5 };
+								chrn = new int[] { 5 };
 								eatx = 10;
 								eaty = 20;
 								eatz = 0;
@@ -4884,13 +4884,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 17;
 								eaty = 19;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 15;
 								eaty = 14;
 								eatz = 0;
@@ -4898,26 +4898,26 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 10;
 						eaty = 42;
 						eatz = 0;
 						hitr[1] += 8;
 						break;
 					case 3: //ローキック
-						m = new int[] { 13 };
+						chrn = new int[] { 13 };
 						eatx = 17;
 						eaty = 19;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 13 };
+						chrn = new int[] { 13 };
 						eatx = 17;
 						eaty = 19;
 						eatz = 0;
 						break;
 					case 5: //崩撃
-						m = new int[] { 18 };
+						chrn = new int[] { 18 };
 						eatx = -2;
 						eaty = -1;
 						eatz = 0;
@@ -4927,19 +4927,19 @@ public class Game_EffectACtrl : MonoBehaviour {
 						switch (num[2]) {
 							case 0:
 							case 1:
-								m = new int[] { 4 };
+								chrn = new int[] { 4 };
 								eatx = 8;
 								eaty = 23;
 								eatz = 0;
 								break;
 							case 2:
-								m = new int[] { 8 };
+								chrn = new int[] { 8 };
 								eatx = 10;
 								eaty = 42;
 								eatz = 0;
 								break;
 							case 3:
-								m = new int[] { 13 };
+								chrn = new int[] { 13 };
 								eatx = 17;
 								eaty = 19;
 								eatz = 0;
@@ -4947,7 +4947,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 7: //伸脚
-						m = new int[] { 0 };
+						chrn = new int[] { 0 };
 						eatlimit = 4;
 						eatx = 21;
 						eaty = 19;
@@ -4964,13 +4964,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 6;
 								eaty = 22;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 6;
 								eaty = 20;
 								eatz = 0;
@@ -4980,13 +4980,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 10;
 								eaty = 14;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 8;
 								eaty = 11;
 								eatz = 0;
@@ -4994,26 +4994,26 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 5;
 						eaty = 27;
 						eatz = 0;
 						hitr[1] += 8;
 						break;
 					case 3: //ローキック
-						m = new int[] { 0 };
+						chrn = new int[] { 0 };
 						eatx = 10;
 						eaty = 11;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 0 };
+						chrn = new int[] { 0 };
 						eatx = 10;
 						eaty = 11;
 						eatz = 0;
 						break;
 					case 5: //穿
-						m = new int[] { 135 };
+						chrn = new int[] { 135 };
 						eatrace = false;
 						eatlimit = 600;
 						eaatshotdf = true;
@@ -5024,7 +5024,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f,0f,0f,12f,12f,20f };
 						break;
 					case 6: //派生蹴り
-						m = new int[] { 133,134,135,136 };
+						chrn = new int[] { 133,134,135,136 };
 						eatrace = false;
 						eatlimit = 16;
 						eatx = 0f;
@@ -5036,13 +5036,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 7: //蹴り
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 134 };
+								chrn = new int[] { 134 };
 								break;
 							case 1:
-								m = new int[] { 135 };
+								chrn = new int[] { 135 };
 								break;
 							case 2:
-								m = new int[] { 136 };
+								chrn = new int[] { 136 };
 								break;
 						}
 						eatlimit = 10;
@@ -5072,13 +5072,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 22 };
+								chrn = new int[] { 22 };
 								eatx = 28;
 								eaty = 27;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 23 };
+								chrn = new int[] { 23 };
 								eatx = 24;
 								eaty = 19;
 								eatz = 0;
@@ -5088,13 +5088,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 20 };
+								chrn = new int[] { 20 };
 								eatx = 35;
 								eaty = 24;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 21 };
+								chrn = new int[] { 21 };
 								eatx = 29;
 								eaty = 16;
 								eatz = 0;
@@ -5102,25 +5102,25 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 28 };
+						chrn = new int[] { 28 };
 						eatx = 11;
 						eaty = 46;
 						eatz = 0;
 						break;
 					case 3: //ローキック
-						m = new int[] { 26 };
+						chrn = new int[] { 26 };
 						eatx = 26;
 						eaty = 21;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 32 };
+						chrn = new int[] { 32 };
 						eatx = 22;
 						eaty = 17;
 						eatz = 0;
 						break;
 					case 5: //蹴上げ
-						m = new int[] { 98, 97 };
+						chrn = new int[] { 98, 97 };
 						switch (num[2]) {
 							case 0:
 								eatx = 8;
@@ -5141,19 +5141,19 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 6: //藍撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 26 };
+								chrn = new int[] { 26 };
 								eatx = 26;
 								eaty = 21;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 20 };
+								chrn = new int[] { 20 };
 								eatx = 35;
 								eaty = 24;
 								eatz = 0;
 								break;
 							case 2:
-								m = new int[] { 32 };
+								chrn = new int[] { 32 };
 								eatx = 22;
 								eaty = 17;
 								eatz = 0;
@@ -5161,7 +5161,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 7: //キック
-						m = new int[] { 132 };
+						chrn = new int[] { 132 };
 						eaatoffsetrank = -1;
 						eatx = 36;
 						eaty = 26;
@@ -5169,7 +5169,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f,0f,0f,32f,32f,44f };
 						break;
 					case 8: //伸脚
-						m = new int[] { 36 };
+						chrn = new int[] { 36 };
 						eatx = -3;
 						eaty = 4;
 						eatz = 0;
@@ -5192,13 +5192,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 137 };
+								chrn = new int[] { 137 };
 								eatx = 22;
 								eaty = 27;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 138 };
+								chrn = new int[] { 138 };
 								eatx = 23;
 								eaty = 17;
 								eatz = 0;
@@ -5208,13 +5208,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 139 };
+								chrn = new int[] { 139 };
 								eatx = 30;
 								eaty = 25;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 140 };
+								chrn = new int[] { 140 };
 								eatx = 24;
 								eaty = 20;
 								eatz = 0;
@@ -5222,25 +5222,25 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 141 };
+						chrn = new int[] { 141 };
 						eatx = 14;
 						eaty = 48;
 						eatz = 0;
 						break;
 					case 3: //ローキック
-						m = new int[] { 142 };
+						chrn = new int[] { 142 };
 						eatx = 20;
 						eaty = 17;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 143 };
+						chrn = new int[] { 143 };
 						eatx = 31;
 						eaty = 24;
 						eatz = 0;
 						break;
 					case 5: //立ち
-						m = new int[] { 132 };
+						chrn = new int[] { 132 };
 						eatx = 35;
 						eaty = 32;
 						eatz = 0;
@@ -5249,7 +5249,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 6: //雷撃後
-						m = new int[] { 145, 146 };
+						chrn = new int[] { 145, 146 };
 						eatrace = false;
 						eatlimit = 16;
 						eaatshotdf = true;
@@ -5260,14 +5260,14 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f,0f,0f,24f,12f,20f };
 						break;
 					case 7: //雷撃後
-						m = new int[] { 147 };
+						chrn = new int[] { 147 };
 						eaatoffsetrank = -1;
 						eatx = 23;
 						eaty = 26;
 						eatz = -5;
 						break;
 					case 8: //キック
-						m = new int[] { 148 };
+						chrn = new int[] { 148 };
 						eatx = 19;
 						eaty = 20;
 						eatz = 0;
@@ -5290,13 +5290,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 4 };
+								chrn = new int[] { 4 };
 								eatx = 8;
 								eaty = 23;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 5 };
+								chrn = new int[] { 5 };
 								eatx = 10;
 								eaty = 20;
 								eatz = 0;
@@ -5306,13 +5306,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 17;
 								eaty = 19;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 15;
 								eaty = 14;
 								eatz = 0;
@@ -5320,32 +5320,32 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 10;
 						eaty = 42;
 						eatz = 0;
 						hitr[1] += 8;
 						break;
 					case 3: //ローキック
-						m = new int[] { 11 };
+						chrn = new int[] { 11 };
 						eatx = 10;
 						eaty = 19;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 14;
 						eaty = 34;
 						eatz = 0;
 						break;
 					case 5: //コン
-						m = new int[] { 0 };
+						chrn = new int[] { 0 };
 						eatx = 18;
 						eaty = 28;
 						eatz = 0;
 						break;
 					case 6: //拳撃（強）
-						m = new int[] { 149 };
+						chrn = new int[] { 149 };
 						eatx = 8;
 						eaty = 9;
 						eatz = 0;
@@ -5366,13 +5366,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 4 };
+								chrn = new int[] { 4 };
 								eatx = 8;
 								eaty = 18;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 5 };
+								chrn = new int[] { 5 };
 								eatx = 8;
 								eaty = 17;
 								eatz = 0;
@@ -5382,13 +5382,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 14;
 								eaty = 17;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 14;
 								eaty = 11;
 								eatz = 0;
@@ -5396,20 +5396,20 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 11;
 						eaty = 30;
 						eatz = 0;
 						hitr[1] += 12;
 						break;
 					case 3: //ローキック
-						m = new int[] { 10 };
+						chrn = new int[] { 10 };
 						eatx = 13;
 						eaty = 19;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 10 };
+						chrn = new int[] { 10 };
 						eatx = 13;
 						eaty = 19;
 						eatz = 0;
@@ -5421,7 +5421,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 								eatlimit = 216000; //1時間
 								break;
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								break;
 						}
 						eatx = 12;
@@ -5429,7 +5429,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						eatz = 0;
 						break;
 					case 6: //散弾
-						m = new int[] { 150,151 };
+						chrn = new int[] { 150,151 };
 						eatrace = false;
 						eatlimit = 20; //20Fまで移動
 						eaatshotdf = true;
@@ -5453,13 +5453,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 10;
 								eaty = 28;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 12;
 								eaty = 24;
 								eatz = 0;
@@ -5469,13 +5469,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 13 };
+								chrn = new int[] { 13 };
 								eatx = 14;
 								eaty = 28;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 14 };
+								chrn = new int[] { 14 };
 								eatx = 14;
 								eaty = 24;
 								eatz = 0;
@@ -5483,20 +5483,20 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 4 };
+						chrn = new int[] { 4 };
 						eatx = 8;
 						eaty = 39;
 						eatz = 0;
 						hitr[1] += 8;
 						break;
 					case 3: //ローキック
-						m = new int[] { 11 };
+						chrn = new int[] { 11 };
 						eatx = 9;
 						eaty = 17;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 13 };
+						chrn = new int[] { 13 };
 						eatx = 14;
 						eaty = 28;
 						eatz = 0;
@@ -5504,16 +5504,16 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 5: //ペルソナ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 46 };
+								chrn = new int[] { 46 };
 								break;
 							case 1:
-								m = new int[] { 47 };
+								chrn = new int[] { 47 };
 								break;
 							case 2:
-								m = new int[] { 48 };
+								chrn = new int[] { 48 };
 								break;
 							case 3:
-								m = new int[] { 49 };
+								chrn = new int[] { 49 };
 								break;
 						}
 						eatrace = false;
@@ -5531,14 +5531,14 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 6: //高層ダンジョン
-						m = new int[] { 52, 154 };
+						chrn = new int[] { 52, 154 };
 						eatrace = false;
 						eatx = 16;
 						eaty = 32;
 						eatz = 0;
 						break;
 					case 7: //周囲雷撃
-						m = new int[] { -1, 50, 51, 52 };
+						chrn = new int[] { -1, 50, 51, 52 };
 						eaatoffsetrank = -1;
 						eatx = UnityEngine.Mathf.Cos((num[2] * 60) * Mathf.Deg2Rad) * 10f + 24f; //2D方向指定
 						eaty = 20f;
@@ -5564,13 +5564,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 16;
 								eaty = 33;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 14;
 								eaty = 29;
 								eatz = 0;
@@ -5580,13 +5580,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 24;
 								eaty = 32;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 22;
 								eaty = 28;
 								eatz = 0;
@@ -5594,26 +5594,26 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 12;
 						eaty = 47;
 						eatz = 0;
 						hitr[1] += 8;
 						break;
 					case 3: //ローキック
-						m = new int[] { 0 };
+						chrn = new int[] { 0 };
 						eatx = 20;
 						eaty = 17;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 15 };
+						chrn = new int[] { 15 };
 						eatx = 16;
 						eaty = 42;
 						eatz = 0;
 						break;
 					case 5: //ペルソナ
-						m = new int[] { 46 };
+						chrn = new int[] { 46 };
 						eatrace = false;
 						eatlimit = 600;
 						eaatshotdf = true;
@@ -5624,13 +5624,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f,0f,0f,24f,12f,20f };
 						break;
 					case 6: //藍撃
-						m = new int[] { 0 };
+						chrn = new int[] { 0 };
 						eatx = 17;
 						eaty = 17;
 						eatz = 0;
 						break;
 					case 7: //周囲雷撃
-						m = new int[] { -1, 50, 51, 52 };
+						chrn = new int[] { -1, 50, 51, 52 };
 						eaatoffsetrank = -1;
 						eatx = (-num[2] + 1) * 20f;
 						eaty = 48;
@@ -5638,7 +5638,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f,-7f,0f,32f,46f,32f };
 						break;
 					case 8: //キック
-						m = new int[] { 0 };
+						chrn = new int[] { 0 };
 						eatlimit = 4;
 						eatx = 28;
 						eaty = 32;
@@ -5663,13 +5663,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 23 };
+								chrn = new int[] { 23 };
 								eatx = 19;
 								eaty = 29;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 24 };
+								chrn = new int[] { 24 };
 								eatx = 18;
 								eaty = 23;
 								eatz = 0;
@@ -5679,13 +5679,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 26 };
+								chrn = new int[] { 26 };
 								eatx = 23;
 								eaty = 25;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 27 };
+								chrn = new int[] { 27 };
 								eatx = 17;
 								eaty = 22;
 								eatz = 0;
@@ -5693,25 +5693,25 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 30 };
+						chrn = new int[] { 30 };
 						eatx = 16;
 						eaty = 49;
 						eatz = 0;
 						break;
 					case 3: //ローキック
-						m = new int[] { 32 };
+						chrn = new int[] { 32 };
 						eatx = 19;
 						eaty = 20;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 27 };
+						chrn = new int[] { 27 };
 						eatx = 19;
 						eaty = 20;
 						eatz = 0;
 						break;
 					case 5: //偶数番
-						m = new int[] { 156, 155 };
+						chrn = new int[] { 156, 155 };
 						eatx = 31;
 						eaty = 30;
 						eatz = 0;
@@ -5719,7 +5719,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f,0f,0f,24f,8f,20f };
 						break;
 					case 6: //奇数番
-						m = new int[] { 157, 96, 95 };
+						chrn = new int[] { 157, 96, 95 };
 						eatrace = false;
 						eatx = (num[2] * 40) + 92f - 1f;
 						eaty = 18;
@@ -5738,7 +5738,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 								hitr = new float[] { 0f,0f,0f,39f,39f,32f };
 								break;
 							case 0:
-								m = new int[] { 22 };
+								chrn = new int[] { 22 };
 								eaatoffsetrank = 5;
 								eatx = 27f;
 								eaty = 27f;
@@ -5750,7 +5750,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 8: //ペルソナ
-						m = new int[] { 54 };
+						chrn = new int[] { 54 };
 						eatrace = false;
 						eatlimit = 600;
 						eaatshotdf = true;
@@ -5792,13 +5792,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 14;
 								eaty = 31;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 12;
 								eaty = 28;
 								eatz = 0;
@@ -5808,13 +5808,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 17;
 								eaty = 19;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 15;
 								eaty = 14;
 								eatz = 0;
@@ -5822,20 +5822,20 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 14;
 						eaty = 34;
 						eatz = 0;
 						hitr[1] += 12;
 						break;
 					case 3: //ローキック
-						m = new int[] { 11 };
+						chrn = new int[] { 11 };
 						eatx = 10;
 						eaty = 19;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 10;
 						eaty = 42;
 						eatz = 0;
@@ -5843,16 +5843,16 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 5: //カルラ発動
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 121 };
+								chrn = new int[] { 121 };
 								break;
 							case 1:
-								m = new int[] { 158 };
+								chrn = new int[] { 158 };
 								break;
 							case 2:
-								m = new int[] { 159 };
+								chrn = new int[] { 159 };
 								break;
 							case 3:
-								m = new int[] { 160 };
+								chrn = new int[] { 160 };
 								break;
 						}
 						eatrace = false;
@@ -5871,16 +5871,16 @@ public class Game_EffectACtrl : MonoBehaviour {
 						break;
 					case 6: //藍撃
 						if (num[2] == 0) {
-							m = new int[] { 119 };
+							chrn = new int[] { 119 };
 						} else {
-							m = new int[] { 120 };
+							chrn = new int[] { 120 };
 						}
 						eatx = num[2] * 24 + 15;
 						eaty = 33;
 						eatz = 0;
 						break;
 					case 7: //伸脚
-						m = new int[] { 38, 37, 83, 82 };
+						chrn = new int[] { 38, 37, 83, 82 };
 						eaatoffsetrank = -1;
 						// Points on a radius-20 arc at 18 degrees per step, centred at (8, 30).
 						// Indices 6 to 11 are mirrored to the other side.
@@ -5921,13 +5921,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 8;
 								eaty = 25;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 8;
 								eaty = 23;
 								eatz = 0;
@@ -5937,13 +5937,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 17;
 								eaty = 24;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 14;
 								eaty = 22;
 								eatz = 0;
@@ -5951,26 +5951,26 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 6;
 						eaty = 31;
 						eatz = 0;
 						hitr[1] += 8;
 						break;
 					case 3: //ローキック
-						m = new int[] { 0 };
+						chrn = new int[] { 0 };
 						eatx = 12;
 						eaty = 13;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 15 };
+						chrn = new int[] { 15 };
 						eatx = 14;
 						eaty = 33;
 						eatz = 0;
 						break;
 					case 5: //気合砲
-						m = new int[] { 50,51,52 };
+						chrn = new int[] { 50,51,52 };
 						eatlimit = 12;
 						eatx = 26;
 						eaty = 38;
@@ -5982,13 +5982,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 6: //藍撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 161 };
+								chrn = new int[] { 161 };
 								eatx = 0;
 								eaty = 32;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 162 };
+								chrn = new int[] { 162 };
 								eatx = 0;
 								eaty = 8; 
 								eatz = 0;
@@ -5999,13 +5999,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 7: //伸脚
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 162 };
+								chrn = new int[] { 162 };
 								eatx = 0;
 								eaty = 32;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 161 };
+								chrn = new int[] { 161 };
 								eatx = 0;
 								eaty = 8;
 								eatz = 0;
@@ -6036,13 +6036,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 10;
 								eaty = 25;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 8;
 								eaty = 23;
 								eatz = 0;
@@ -6052,13 +6052,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 6 };
+								chrn = new int[] { 6 };
 								eatx = 14;
 								eaty = 22;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 7 };
+								chrn = new int[] { 7 };
 								eatx = 12;
 								eaty = 21;
 								eatz = 0;
@@ -6066,35 +6066,35 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 9 };
+						chrn = new int[] { 9 };
 						eatx = 6;
 						eaty = 38;
 						eatz = 0;
 						hitr[1] += 8;
 						break;
 					case 3: //ローキック
-						m = new int[] { 0 };
+						chrn = new int[] { 0 };
 						eatx = 12;
 						eaty = 13;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 7 };
+						chrn = new int[] { 7 };
 						eatx = 15;
 						eaty = 19;
 						eatz = 0;
 						break;
 					case 5: //キック
-						m = new int[] { 132 };
+						chrn = new int[] { 132 };
 						eatx = 24;
 						eaty = num[2] * 24 + 16;
 						eatz = 0;
 						break;
 					case 6: //高層ダンジョン
 						if (num[2] == 4) {
-							m = new int[] { 40 };
+							chrn = new int[] { 40 };
 						} else {
-							m = new int[] { 83 };
+							chrn = new int[] { 83 };
 						}
 						eatx = 22;
 						eaty = 24;
@@ -6103,7 +6103,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f,0f,0f,16f,16f,24f };
 						break;
 					case 7: //ペルソナ
-						m = new int[] { 165,166 };
+						chrn = new int[] { 165,166 };
 						eatrace = false;
 						eatlimit = 600;
 						eaatshotdf = true;
@@ -6115,7 +6115,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f,0f,0f,20f,20f,28f };
 						break;
 					case 8: //伸脚
-						m = new int[] { 37 };
+						chrn = new int[] { 37 };
 						eatlimit = 8;
 						eatx = UnityEngine.Mathf.Cos(((eat + (num[2] * 4)) * 18) * Mathf.Deg2Rad) * 20f + 24f; //2D方向指定
 						eaty = UnityEngine.Mathf.Sin(((eat + (num[2] * 4)) * 18) * Mathf.Deg2Rad) * 20f + 44f;
@@ -6147,13 +6147,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 4 };
+								chrn = new int[] { 4 };
 								eatx = 6;
 								eaty = 16;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 5 };
+								chrn = new int[] { 5 };
 								eatx = 6;
 								eaty = 16;
 								eatz = 0;
@@ -6163,13 +6163,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 168 };
+								chrn = new int[] { 168 };
 								eatx = 32;
 								eaty = 24;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 168 };
+								chrn = new int[] { 168 };
 								eatx = 28;
 								eaty = 18;
 								eatz = 0;
@@ -6177,26 +6177,26 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 9 };
+						chrn = new int[] { 9 };
 						eatx = 6;
 						eaty = 38;
 						eatz = 0;
 						hitr[1] += 8;
 						break;
 					case 3: //ローキック
-						m = new int[] { 11 };
+						chrn = new int[] { 11 };
 						eatx = 9;
 						eaty = 16;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 6;
 						eaty = 30;
 						eatz = 0;
 						break;
 					case 5: //ペルソナ
-						m = new int[] { 168 };
+						chrn = new int[] { 168 };
 						eatrace = false;
 						eatlimit = 600;
 						eaatshotdf = true;
@@ -6207,14 +6207,14 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f,0f,0f,24f,12f,20f };
 						break;
 					case 6: //蹴舞
-						m = new int[] { 132 };
+						chrn = new int[] { 132 };
 						eaatoffsetrank = -1;
 						eatx = 24;
 						eaty = num[2] * 24 + 16;
 						eatz = 0;
 						break;
 					case 7: //雷撃後
-						m = new int[] { 169 };
+						chrn = new int[] { 169 };
 						eatx = 4;
 						eaty = 11;
 						eatz = 0;
@@ -6238,13 +6238,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 170 };
+								chrn = new int[] { 170 };
 								eatx = 28;
 								eaty = 27;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 170 };
+								chrn = new int[] { 170 };
 								eatx = 28;
 								eaty = 19;
 								eatz = 0;
@@ -6254,13 +6254,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 170 };
+								chrn = new int[] { 170 };
 								eatx = 44;
 								eaty = 27;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 170 };
+								chrn = new int[] { 170 };
 								eatx = 44;
 								eaty = 19;
 								eatz = 0;
@@ -6268,13 +6268,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 170 };
+						chrn = new int[] { 170 };
 						eatx = 28;
 						eaty = 51;
 						eatz = 0;
 						break;
 					case 3: //ローキック
-						m = new int[] { 170 };
+						chrn = new int[] { 170 };
 						eatx = 28;
 						eaty = 15;
 						eatz = 0;
@@ -6285,7 +6285,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						eatz = 0;
 						break;
 					case 5: //ペルソナ
-						m = new int[] { 171 };
+						chrn = new int[] { 171 };
 						switch (num[2]) {
 							case 0:
 								eatx = 24;
@@ -6305,7 +6305,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						eatz = 0;
 						break;
 					case 7: //キック
-						m = new int[] { 173, 172 };
+						chrn = new int[] { 173, 172 };
 						eatlimit = 8;
 						switch (num[2]) {
 							case 0:
@@ -6336,13 +6336,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 2 };
+								chrn = new int[] { 2 };
 								eatx = 18;
 								eaty = 38;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 3 };
+								chrn = new int[] { 3 };
 								eatx = 19;
 								eaty = 37;
 								eatz = 0;
@@ -6352,13 +6352,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 26;
 								eaty = 35;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 22;
 								eaty = 32;
 								eatz = 0;
@@ -6366,27 +6366,27 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 13;
 						eaty = 52;
 						eatz = 0;
 						hitr[1] += 8;
 						break;
 					case 3: //ローキック
-						m = new int[] { 15 };
+						chrn = new int[] { 15 };
 						eatx = 16;
 						eaty = 45;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 13;
 						eaty = 52;
 						eatz = 0;
 						hitr[1] -= 8;
 						break;
 					case 5: //ペルソナ
-						m = new int[] { 15 };
+						chrn = new int[] { 15 };
 						eatx = 13;
 						eaty = 42;
 						eatz = 0;
@@ -6394,7 +6394,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 6: //藍撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 98, 97 }; //雷撃に対応したエフェクトに変換
+								chrn = new int[] { 98, 97 }; //雷撃に対応したエフェクトに変換
 								eatx = 10;
 								eaty = 20;
 								for (a = 0; a < 2; a++) {
@@ -6402,7 +6402,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 								}
 								break;
 							case 1:
-								m = new int[] { 98, 97 }; //雷撃に対応したエフェクトに変換
+								chrn = new int[] { 98, 97 }; //雷撃に対応したエフェクトに変換
 								eatx = -10;
 								eaty = 40;
 								for (a = 0; a < 2; a++) {
@@ -6412,7 +6412,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 7: //キック
-						m = new int[] { 7 };
+						chrn = new int[] { 7 };
 						eaatoffsetrank = -1;
 						eatx = 4;
 						eaty = 22;
@@ -6448,13 +6448,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 4 };
+								chrn = new int[] { 4 };
 								eatx = 8;
 								eaty = 18;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 5 };
+								chrn = new int[] { 5 };
 								eatx = 8;
 								eaty = 17;
 								eatz = 0;
@@ -6464,13 +6464,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 0 };
+								chrn = new int[] { 0 };
 								eatx = 14;
 								eaty = 17;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 1 };
+								chrn = new int[] { 1 };
 								eatx = 14;
 								eaty = 11;
 								eatz = 0;
@@ -6478,26 +6478,26 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eatx = 11;
 						eaty = 30;
 						eatz = 0;
 						hitr[1] += 12;
 						break;
 					case 3: //ローキック
-						m = new int[] { 13 };
+						chrn = new int[] { 13 };
 						eatx = 14;
 						eaty = 17;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 13 };
+						chrn = new int[] { 13 };
 						eatx = 14;
 						eaty = 17;
 						eatz = 0;
 						break;
 					case 5: //偶数番
-						m = new int[] { 13 };
+						chrn = new int[] { 13 };
 						eatx = 14;
 						eaty = 17;
 						eatz = 0;
@@ -6505,13 +6505,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 6: //奇数番
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 161 };
+								chrn = new int[] { 161 };
 								eatx = 12;
 								eaty = 22;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 162 };
+								chrn = new int[] { 162 };
 								eatx = -12;
 								eaty = 22;
 								eatz = 0;
@@ -6522,7 +6522,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 7: //伸脚
-						m = new int[] { 8 };
+						chrn = new int[] { 8 };
 						eaatoffsetrank = -1;
 						eatx = 14;
 						eaty = 17;
@@ -6530,7 +6530,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr[1] += 12;
 						break;
 					case 8: //ペルソナ
-						m = new int[] { 17 };
+						chrn = new int[] { 17 };
 						eatx = 14;
 						eaty = 17;
 						eatz = 0;
@@ -6552,13 +6552,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 2 };
+								chrn = new int[] { 2 };
 								eatx = 16;
 								eaty = 35;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 3 };
+								chrn = new int[] { 3 };
 								eatx = 15;
 								eaty = 33;
 								eatz = 0;
@@ -6568,13 +6568,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 6 };
+								chrn = new int[] { 6 };
 								eatx = 21;
 								eaty = 28;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 7 };
+								chrn = new int[] { 7 };
 								eatx = 15;
 								eaty = 26;
 								eatz = 0;
@@ -6582,26 +6582,26 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 9 };
+						chrn = new int[] { 9 };
 						eatx = 12;
 						eaty = 54;
 						eatz = 0;
 						hitr[1] += 8;
 						break;
 					case 3: //ローキック
-						m = new int[] { 13 };
+						chrn = new int[] { 13 };
 						eatx = 19;
 						eaty = 33;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 40, 44,114, 115 };
+						chrn = new int[] { 40, 44,114, 115 };
 						eatx = 15;
 						eaty = 38;
 						eatz = 0;
 						break;
 					case 5: //ペルソナ
-						m = new int[] { 174, 40, 44, 114, 115 };
+						chrn = new int[] { 174, 40, 44, 114, 115 };
 						eatrace = false;
 						eatlimit = 40;
 						eatx = 16;
@@ -6611,7 +6611,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f,0f,0f,24f,16f,20f };
 						break;
 					case 6: //16
-						m = new int[] { 175 };
+						chrn = new int[] { 175 };
 						eatrace = false;
 						eatlimit = 600;
 						eatx = 16;
@@ -6621,7 +6621,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f,0f,0f,24f,12f,20f };
 						break;
 					case 7: //16発ブレイク
-						m = new int[] { 176 };
+						chrn = new int[] { 176 };
 						eatrace = false;
 						eatlimit = 600;
 						eaatshotdf = true;
@@ -6632,7 +6632,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f,0f,0f,24f,12f,20f };
 						break;
 					case 8: //付加
-						m = new int[] { 177 };
+						chrn = new int[] { 177 };
 						eatlimit = 5;
 						eaatshotdf = true;
 						eatx = 16;
@@ -6661,13 +6661,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 0: //打撃
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 22 };
+								chrn = new int[] { 22 };
 								eatx = 20;
 								eaty = 27;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 23 };
+								chrn = new int[] { 23 };
 								eatx = 19;
 								eaty = 20;
 								eatz = 0;
@@ -6677,13 +6677,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 1: //スラッシュ
 						switch (num[2]) {
 							case 0:
-								m = new int[] { 25 };
+								chrn = new int[] { 25 };
 								eatx = 24;
 								eaty = 28;
 								eatz = 0;
 								break;
 							case 1:
-								m = new int[] { 26 };
+								chrn = new int[] { 26 };
 								eatx = 23;
 								eaty = 25;
 								eatz = 0;
@@ -6691,25 +6691,25 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 2: //突き
-						m = new int[] { 29 };
+						chrn = new int[] { 29 };
 						eatx = 9;
 						eaty = 43;
 						eatz = 0;
 						break;
 					case 3: //ローキック
-						m = new int[] { 32 };
+						chrn = new int[] { 32 };
 						eatx = 19;
 						eaty = 17;
 						eatz = 0;
 						break;
 					case 4: //ハンマー
-						m = new int[] { 26 };
+						chrn = new int[] { 26 };
 						eatx = 26;
 						eaty = 23;
 						eatz = 0;
 						break;
 					case 5: //ペルソナ
-						m = new int[] { 54 };
+						chrn = new int[] { 54 };
 						eatrace = false;
 						eatlimit = 600;
 						eaatshotdf = true;
@@ -6720,13 +6720,13 @@ public class Game_EffectACtrl : MonoBehaviour {
 						hitr = new float[] { 0f,0f,0f,24f,12f,20f };
 						break;
 					case 6: //藍撃
-						m = new int[] { 20 };
+						chrn = new int[] { 20 };
 						eatx = 26;
 						eaty = 23;
 						eatz = 0;
 						break;
 					case 7: //キック
-						m = new int[] { 34 };
+						chrn = new int[] { 34 };
 						eaatoffsetrank = -1;
 						switch (num[2]) {
 							case 0:
@@ -6745,7 +6745,7 @@ public class Game_EffectACtrl : MonoBehaviour {
 						}
 						break;
 					case 8: //メタ
-						m = new int[] { 25 };
+						chrn = new int[] { 25 };
 						eatlimit = 4;
 						eatx = 24;
 						eaty = 28;
@@ -6784,11 +6784,11 @@ public class Game_EffectACtrl : MonoBehaviour {
 		eay += eaty * 1.5f;
 		eaz += eatz * 1.5f;
 		//画像を変更し各座標を補正する
-		if (m.Length > 0) {
+		if (chrn.Length > 0) {
 			for (a = 0; a < 2; ++a) {
-				for (b = 0; b < m.Length; ++b) {
-					if (m[b] != -1) {
-						Chr[a, b] = Game_EffectABorn.b_Chr[a, m[b]];
+				for (b = 0; b < chrn.Length; ++b) {
+					if (chrn[b] != -1) {
+						Chr[a, b] = Game_EffectABorn.b_Chr[a, chrn[b]];
 					}
 				}
 				eacSR[a].sprite = Chr[a, 0];
