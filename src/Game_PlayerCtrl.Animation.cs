@@ -14,7 +14,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour {
 		bool[] hairflag2 = new bool[2];
 		bool[] tatoflag = new bool[4];
 
-		int hogeA = 0;
+		int slot = 0;
 		int hairtype = 0;
 
 		// Cleared every call, so only the victory branch lifts the back copies to sorting order
@@ -3888,13 +3888,13 @@ public partial class Game_PlayerCtrl : MonoBehaviour {
 		// (plhoko == -1). Table rows use anic % 100, so an anic of 105 would draw row 5 mirrored.
 		rev = (anic / 100) % 2 == 1 ^ plhoko == -1;
 
-		int axisX = 0;
+		int k = 0;
 		// Any pose counter not marked in tatoflag this call is set to -1. The next time that state
 		// is entered, its +1 gives 0 and the cycle starts at its first pose. This loop has to run
 		// after pose selection, because the branches set tatoflag.
-		for (; axisX<4; axisX++) {
-			if (!tatoflag [axisX]) {
-				anit [axisX] = -1;
+		for (; k<4; k++) {
+			if (!tatoflag [k]) {
+				anit [k] = -1;
 			}
 		}
 
@@ -3909,52 +3909,52 @@ public partial class Game_PlayerCtrl : MonoBehaviour {
 		// Lays out 16 parts. plcSR[k] is the front sprite from Chr[0, ...]; plcSR[k + 16] is its
 		// back copy from Chr[1, ...] with the same flip, rotation and position. plcSR and plcTR
 		// need at least 32 entries.
-		for (axisX=0; axisX<16; axisX++) {
+		for (k=0; k<16; k++) {
 			// A -1 in chrlist_na marks an empty part. Both layers get nullChr and are reset to
 			// origin, zero rotation and order 0. The back colour goes to white, so nothing from
 			// the previous pose remains.
-			if (chrlist_na[anic % 100, axisX] == -1) {
+			if (chrlist_na[anic % 100, k] == -1) {
 				// 表
-				plcSR [axisX].sprite = nullChr;
-				plcTR [axisX].localRotation = Quaternion.Euler (0, 0, 0);
-				plcTR [axisX].localPosition = new Vector3 (0, 0, 0);
-				plcSR [axisX].sortingOrder = 0;
+				plcSR [k].sprite = nullChr;
+				plcTR [k].localRotation = Quaternion.Euler (0, 0, 0);
+				plcTR [k].localPosition = new Vector3 (0, 0, 0);
+				plcSR [k].sortingOrder = 0;
 				// 裏
-				plcSR [axisX + 16].sprite = nullChr;
-				plcTR [axisX + 16].localRotation = Quaternion.Euler (0, 0, 0);
-				plcTR [axisX + 16].localPosition = new Vector3 (0, 0, 0);
-				plcSR [axisX + 16].sortingOrder = 0;
-				plcSR [axisX + 16].color = new Color (1, 1, 1);
+				plcSR [k + 16].sprite = nullChr;
+				plcTR [k + 16].localRotation = Quaternion.Euler (0, 0, 0);
+				plcTR [k + 16].localPosition = new Vector3 (0, 0, 0);
+				plcSR [k + 16].sortingOrder = 0;
+				plcSR [k + 16].color = new Color (1, 1, 1);
 			} else {
 				// 表
-				plcSR [axisX].sprite = Chr [0, chrlist_na[anic % 100, axisX], chrlist_nb[anic % 100, axisX]];
-				plcSR [axisX].flipX = chrlist_rx[anic % 100, axisX] == 1;
-				plcSR [axisX].flipY = chrlist_ry[anic % 100, axisX] == 1;
+				plcSR [k].sprite = Chr [0, chrlist_na[anic % 100, k], chrlist_nb[anic % 100, k]];
+				plcSR [k].flipX = chrlist_rx[anic % 100, k] == 1;
+				plcSR [k].flipY = chrlist_ry[anic % 100, k] == 1;
 				// rz counts quarter turns about Z: 1 is 90 degrees, 3 is 270.
-				plcTR [axisX].localRotation = Quaternion.Euler (0, 0, chrlist_rz[anic % 100, axisX] * 90);
+				plcTR [k].localRotation = Quaternion.Euler (0, 0, chrlist_rz[anic % 100, k] * 90);
 				// Table units are 0.005 world units: px 40 becomes 0.2, py -20 becomes -0.1.
-				plcTR [axisX].localPosition = new Vector3 ((float)chrlist_px[anic % 100, axisX] * 0.005F, (float)chrlist_py[anic % 100, axisX] * 0.005F, 0);
+				plcTR [k].localPosition = new Vector3 ((float)chrlist_px[anic % 100, k] * 0.005F, (float)chrlist_py[anic % 100, k] * 0.005F, 0);
 				// Sorting order is 20 - pz: pz 0 gives 20, pz 5 gives 15, pz -10 gives 30. A
 				// larger pz draws further back.
-				plcSR [axisX].sortingOrder = 40 - (chrlist_pz [anic % 100, axisX] + 20);
+				plcSR [k].sortingOrder = 40 - (chrlist_pz [anic % 100, k] + 20);
 				// 裏
-				plcSR [axisX + 16].sprite = Chr [1, chrlist_na[anic % 100, axisX], chrlist_nb[anic % 100, axisX]];
+				plcSR [k + 16].sprite = Chr [1, chrlist_na[anic % 100, k], chrlist_nb[anic % 100, k]];
 				// These copy the front values, so they must stay after the front assignments.
-				plcSR [axisX + 16].flipX = plcSR [axisX].flipX;
-				plcSR [axisX + 16].flipY = plcSR [axisX].flipY;
-				plcTR [axisX + 16].localRotation = plcTR [axisX].localRotation;
-				plcTR [axisX + 16].localPosition = new Vector3 ((float)chrlist_px[anic % 100, axisX] * 0.005F, (float)chrlist_py[anic % 100, axisX] * 0.005F, 0);
+				plcSR [k + 16].flipX = plcSR [k].flipX;
+				plcSR [k + 16].flipY = plcSR [k].flipY;
+				plcTR [k + 16].localRotation = plcTR [k].localRotation;
+				plcTR [k + 16].localPosition = new Vector3 ((float)chrlist_px[anic % 100, k] * 0.005F, (float)chrlist_py[anic % 100, k] * 0.005F, 0);
 				// The back copy normally sits at order 0, under front parts whose pz is below 20.
 				// While anief is set it moves to 40, not below any front part whose pz is -20 or
 				// more, so the flash colour covers the figure.
 				if (anief) {
-					plcSR [axisX + 16].sortingOrder = 40;
+					plcSR [k + 16].sortingOrder = 40;
 				} else {
-					plcSR [axisX + 16].sortingOrder = 0;
+					plcSR [k + 16].sortingOrder = 0;
 				}
 				// The back copy is tinted with aniec: the ploline colour normally, or the flash
 				// colour during victory.
-				plcSR [axisX + 16].color = aniec;
+				plcSR [k + 16].color = aniec;
 			}
 		}
 		// Blink lasts the 3 calls while anit[4] is 0..2, and touches only the front layer of part
@@ -3962,12 +3962,12 @@ public partial class Game_PlayerCtrl : MonoBehaviour {
 		// table, not the current sprite, so the first swap cannot trigger the second.
 		if (0 <= anit [4] && anit [4] < 3) {
 			// 瞬き
-			hogeA = 0;
-			if (chrlist_na [anic % 100, hogeA] == 0 && chrlist_nb [anic % 100, hogeA] == 0) { // 顔なら
-				plcSR [hogeA].sprite = Chr [0, 0, 1];
+			slot = 0;
+			if (chrlist_na [anic % 100, slot] == 0 && chrlist_nb [anic % 100, slot] == 0) { // 顔なら
+				plcSR [slot].sprite = Chr [0, 0, 1];
 			}
-			if (chrlist_na [anic % 100, hogeA] == 0 && chrlist_nb [anic % 100, hogeA] == 1) { // 目なら
-				plcSR [hogeA].sprite = Chr [0, 0, 0];
+			if (chrlist_na [anic % 100, slot] == 0 && chrlist_nb [anic % 100, slot] == 1) { // 目なら
+				plcSR [slot].sprite = Chr [0, 0, 0];
 			}
 		}
 		// Back-hair override. It must come after the layout loop so it replaces the table's sprite
@@ -3977,9 +3977,9 @@ public partial class Game_PlayerCtrl : MonoBehaviour {
 			// 後ろ髪
 			if (Game_PlayerBorn.plchara[plid] == 26) { // イザベラ
 				// Id 26 takes back hair on slot 7, every other id on slot 6.
-				hogeA = 7;
+				slot = 7;
 			} else { // イザベラ以外
-				hogeA = 6;
+				slot = 6;
 			}
 			if (plcvy > 3 * Game_PlayerBorn.pfjudash[plid]) {
 				hairtype = 1;
@@ -3989,27 +3989,27 @@ public partial class Game_PlayerCtrl : MonoBehaviour {
 				hairtype = 3;
 			}
 			// 表
-			plcSR [hogeA].sprite = Chr [0, hairlist_na [hairtype%100], hairlist_nb[hairtype%100]];
-			plcSR [hogeA].flipX = hairlist_rx [hairtype%100] == 1;
-			plcSR [hogeA].flipY = hairlist_ry [hairtype%100] == 1;
-			plcTR [hogeA].localRotation = Quaternion.Euler (0, 0, hairlist_rz [hairtype%100] * 90);
+			plcSR [slot].sprite = Chr [0, hairlist_na [hairtype%100], hairlist_nb[hairtype%100]];
+			plcSR [slot].flipX = hairlist_rx [hairtype%100] == 1;
+			plcSR [slot].flipY = hairlist_ry [hairtype%100] == 1;
+			plcTR [slot].localRotation = Quaternion.Euler (0, 0, hairlist_rz [hairtype%100] * 90);
 			// The position is the current pose's position of part hairlist_dock[hairtype], plus
 			// the hair's own offset, scaled by 0.005. This keeps the hair attached as the pose
 			// moves that part. Example: dock part px 40 with hair px -10 gives x 0.15.
-			plcTR [hogeA].localPosition = new Vector3 (((float)chrlist_px[anic % 100, hairlist_dock[hairtype]] + (float)hairlist_px[hairtype%100]) * 0.005F, ((float)chrlist_py[anic % 100, hairlist_dock[hairtype]] + (float)hairlist_py[hairtype%100]) * 0.005F, 0);
-			plcSR [hogeA].sortingOrder = 40 - (hairlist_pz [hairtype%100] + 20);
+			plcTR [slot].localPosition = new Vector3 (((float)chrlist_px[anic % 100, hairlist_dock[hairtype]] + (float)hairlist_px[hairtype%100]) * 0.005F, ((float)chrlist_py[anic % 100, hairlist_dock[hairtype]] + (float)hairlist_py[hairtype%100]) * 0.005F, 0);
+			plcSR [slot].sortingOrder = 40 - (hairlist_pz [hairtype%100] + 20);
 			// 裏
-			plcSR [hogeA + 16].sprite = Chr [1, hairlist_na [hairtype%100], hairlist_nb[hairtype%100]];
-			plcSR [hogeA + 16].flipX = plcSR [hogeA].flipX;
-			plcSR [hogeA + 16].flipY = plcSR [hogeA].flipY;
-			plcTR [hogeA + 16].localRotation = plcTR [hogeA].localRotation;
-			plcTR [hogeA + 16].localPosition = new Vector3 (((float)chrlist_px[anic % 100, hairlist_dock[hairtype]] + (float)hairlist_px[hairtype%100]) * 0.005F, ((float)chrlist_py[anic % 100, hairlist_dock[hairtype]] + (float)hairlist_py[hairtype%100]) * 0.005F, 0);
+			plcSR [slot + 16].sprite = Chr [1, hairlist_na [hairtype%100], hairlist_nb[hairtype%100]];
+			plcSR [slot + 16].flipX = plcSR [slot].flipX;
+			plcSR [slot + 16].flipY = plcSR [slot].flipY;
+			plcTR [slot + 16].localRotation = plcTR [slot].localRotation;
+			plcTR [slot + 16].localPosition = new Vector3 (((float)chrlist_px[anic % 100, hairlist_dock[hairtype]] + (float)hairlist_px[hairtype%100]) * 0.005F, ((float)chrlist_py[anic % 100, hairlist_dock[hairtype]] + (float)hairlist_py[hairtype%100]) * 0.005F, 0);
 			if (anief) {
-				plcSR [hogeA + 16].sortingOrder = 40;
+				plcSR [slot + 16].sortingOrder = 40;
 			} else {
-				plcSR [hogeA + 16].sortingOrder = 0;
+				plcSR [slot + 16].sortingOrder = 0;
 			}
-			plcSR [hogeA + 16].color = aniec;
+			plcSR [slot + 16].color = aniec;
 		}
 		// This runs after the back-hair block. For id 36 in the air it replaces the sprite, flip
 		// and rotation of slot 6. The position set by the back-hair block or the layout is kept,
@@ -4025,32 +4025,32 @@ public partial class Game_PlayerCtrl : MonoBehaviour {
 				} else {
 					hairtype = anit [5] / 4;
 				}
-				for (hogeA = 6; hogeA < 8; hogeA++) {
-					plcSR [hogeA].sprite = Chr [0, hairlist_na[hairtype%100], hairlist_nb[hairtype%100]];
-					plcSR [hogeA].flipX = hairlist_rx[hairtype%100] == 1;
-					plcSR [hogeA].flipY = hairlist_ry[hairtype%100] == 1;
-					plcTR [hogeA].localRotation = Quaternion.Euler (0, 0, hairlist_rz[hairtype%100] * 90);
+				for (slot = 6; slot < 8; slot++) {
+					plcSR [slot].sprite = Chr [0, hairlist_na[hairtype%100], hairlist_nb[hairtype%100]];
+					plcSR [slot].flipX = hairlist_rx[hairtype%100] == 1;
+					plcSR [slot].flipY = hairlist_ry[hairtype%100] == 1;
+					plcTR [slot].localRotation = Quaternion.Euler (0, 0, hairlist_rz[hairtype%100] * 90);
 					// 裏
-					plcSR [hogeA + 16].sprite = Chr [1, hairlist_na[hairtype%100], hairlist_nb[hairtype%100]];
-					plcSR [hogeA + 16].flipX = plcSR [hogeA].flipX;
-					plcSR [hogeA + 16].flipY = plcSR [hogeA].flipY;
-					plcTR [hogeA + 16].localRotation = plcTR [hogeA].localRotation;
+					plcSR [slot + 16].sprite = Chr [1, hairlist_na[hairtype%100], hairlist_nb[hairtype%100]];
+					plcSR [slot + 16].flipX = plcSR [slot].flipX;
+					plcSR [slot + 16].flipY = plcSR [slot].flipY;
+					plcTR [slot + 16].localRotation = plcTR [slot].localRotation;
 				}
 				break;
 			case 50:
 				// Id 50: anit[5] / 4 + 4 gives hairtype 4..9, six sprites of 4 calls each, on
 				// slots 8 and 9.
 				hairtype = anit [5] / 4 + 4;
-				for (hogeA = 8; hogeA < 10; hogeA++) {
-					plcSR [hogeA].sprite = Chr [0, hairlist_na[hairtype%100], hairlist_nb[hairtype%100]];
-					plcSR [hogeA].flipX = hairlist_rx[hairtype%100] == 1;
-					plcSR [hogeA].flipY = hairlist_ry[hairtype%100] == 1;
-					plcTR [hogeA].localRotation = Quaternion.Euler (0, 0, hairlist_rz[hairtype%100] * 90);
+				for (slot = 8; slot < 10; slot++) {
+					plcSR [slot].sprite = Chr [0, hairlist_na[hairtype%100], hairlist_nb[hairtype%100]];
+					plcSR [slot].flipX = hairlist_rx[hairtype%100] == 1;
+					plcSR [slot].flipY = hairlist_ry[hairtype%100] == 1;
+					plcTR [slot].localRotation = Quaternion.Euler (0, 0, hairlist_rz[hairtype%100] * 90);
 					// 裏
-					plcSR [hogeA + 16].sprite = Chr [1, hairlist_na[hairtype%100], hairlist_nb[hairtype%100]];
-					plcSR [hogeA + 16].flipX = plcSR [hogeA].flipX;
-					plcSR [hogeA + 16].flipY = plcSR [hogeA].flipY;
-					plcTR [hogeA + 16].localRotation = plcTR [hogeA].localRotation;
+					plcSR [slot + 16].sprite = Chr [1, hairlist_na[hairtype%100], hairlist_nb[hairtype%100]];
+					plcSR [slot + 16].flipX = plcSR [slot].flipX;
+					plcSR [slot + 16].flipY = plcSR [slot].flipY;
+					plcTR [slot + 16].localRotation = plcTR [slot].localRotation;
 				}
 				break;
 			}
@@ -4064,36 +4064,36 @@ public partial class Game_PlayerCtrl : MonoBehaviour {
 		// calls across the 32-call cycle.
 		if (hairflag2 [0]) {
 			// 前掛け_
-			hogeA = 8;
+			slot = 8;
 			hairtype = anit [6] / 2 + 4;
-			plcTR [hogeA].localPosition = new Vector3 (((float)chrlist_px[anic % 100, hairlist_dock[hairtype]] + (float)hairlist_px[hairtype%100]) * 0.005F, ((float)chrlist_py[anic % 100, hairlist_dock[hairtype]] + (float)hairlist_py[hairtype%100]) * 0.005F, 0);
-			plcSR [hogeA].sortingOrder = 40 - (hairlist_pz [hairtype%100] + 20);
+			plcTR [slot].localPosition = new Vector3 (((float)chrlist_px[anic % 100, hairlist_dock[hairtype]] + (float)hairlist_px[hairtype%100]) * 0.005F, ((float)chrlist_py[anic % 100, hairlist_dock[hairtype]] + (float)hairlist_py[hairtype%100]) * 0.005F, 0);
+			plcSR [slot].sortingOrder = 40 - (hairlist_pz [hairtype%100] + 20);
 			// 前掛け_裏
-			plcTR [hogeA + 16].localPosition = new Vector3 (((float)chrlist_px[anic % 100, hairlist_dock[hairtype]] + (float)hairlist_px[hairtype%100]) * 0.005F, ((float)chrlist_py[anic % 100, hairlist_dock[hairtype]] + (float)hairlist_py[hairtype%100]) * 0.005F, 0);
+			plcTR [slot + 16].localPosition = new Vector3 (((float)chrlist_px[anic % 100, hairlist_dock[hairtype]] + (float)hairlist_px[hairtype%100]) * 0.005F, ((float)chrlist_py[anic % 100, hairlist_dock[hairtype]] + (float)hairlist_py[hairtype%100]) * 0.005F, 0);
 			if (anief) {
-				plcSR [hogeA + 16].sortingOrder = 40;
+				plcSR [slot + 16].sortingOrder = 40;
 			} else {
-				plcSR [hogeA + 16].sortingOrder = 0;
+				plcSR [slot + 16].sortingOrder = 0;
 			}
-			plcSR [hogeA + 16].color = aniec;
+			plcSR [slot + 16].color = aniec;
 		}
 		// 前掛け
 		if (hairflag2 [1]) {
-			hogeA = 9;
+			slot = 9;
 			// The second piece runs half a cycle behind the first, so the two sway in opposite
 			// phase. anit[6] 0 gives 12 here against 4 for slot 8; anit[6] 16 gives 4 here against
 			// 12.
 			hairtype = (anit [6] / 2 + 8) % 16 + 4;
-			plcTR [hogeA].localPosition = new Vector3 (((float)chrlist_px[anic % 100, hairlist_dock[hairtype]] + (float)hairlist_px[hairtype%100]) * 0.005F, ((float)chrlist_py[anic % 100, hairlist_dock[hairtype]] + (float)hairlist_py[hairtype%100]) * 0.005F, 0);
-			plcSR [hogeA].sortingOrder = 40 - (hairlist_pz [hairtype%100] + 20);
+			plcTR [slot].localPosition = new Vector3 (((float)chrlist_px[anic % 100, hairlist_dock[hairtype]] + (float)hairlist_px[hairtype%100]) * 0.005F, ((float)chrlist_py[anic % 100, hairlist_dock[hairtype]] + (float)hairlist_py[hairtype%100]) * 0.005F, 0);
+			plcSR [slot].sortingOrder = 40 - (hairlist_pz [hairtype%100] + 20);
 			// 前掛け_裏
-			plcTR [hogeA + 16].localPosition = new Vector3 (((float)chrlist_px[anic % 100, hairlist_dock[hairtype]] + (float)hairlist_px[hairtype%100]) * 0.005F, ((float)chrlist_py[anic % 100, hairlist_dock[hairtype]] + (float)hairlist_py[hairtype%100]) * 0.005F, 0);
+			plcTR [slot + 16].localPosition = new Vector3 (((float)chrlist_px[anic % 100, hairlist_dock[hairtype]] + (float)hairlist_px[hairtype%100]) * 0.005F, ((float)chrlist_py[anic % 100, hairlist_dock[hairtype]] + (float)hairlist_py[hairtype%100]) * 0.005F, 0);
 			if (anief) {
-				plcSR [hogeA + 16].sortingOrder = 40;
+				plcSR [slot + 16].sortingOrder = 40;
 			} else {
-				plcSR [hogeA + 16].sortingOrder = 0;
+				plcSR [slot + 16].sortingOrder = 0;
 			}
-			plcSR [hogeA + 16].color = aniec;
+			plcSR [slot + 16].color = aniec;
 		}
 		// Neither cloth piece moved, so anit[6] restarts from 0 next time.
 		if (hairflag2 [0] == false && hairflag2 [1] == false) {
