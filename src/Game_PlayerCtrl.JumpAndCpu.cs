@@ -74,14 +74,13 @@ public partial class Game_PlayerCtrl : MonoBehaviour
   public void PlayerCp()
   {
 
-    // n1 walks candidate targets, n2 holds random rolls and n3 holds the chosen move number.
-    int n1 = 0;
-    int n2 = 0;
-    int n3 = 0;
+    int target = 0;
+    int roll = 0;
+    int move = 0;
 
-    // This one-slot array is always replaced by PlayerCP_AttackSelect before use; the returned
-    // array must reach index 40, because moves up to 40 are looked up in it.
-    bool[] an = new bool[1];
+    // Filled by PlayerCP_AttackSelect before use; the returned array must reach index 40,
+    // because moves up to 40 are looked up in it.
+    bool[] allowed;
 
     /***********
     　索敵開始
@@ -91,7 +90,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
     {
       // Retargeting starts from the dead target and steps forward, wrapping modulo plcpc, until it
       // finds a live opponent or comes back to the start.
-      n1 = cptarget;
+      target = cptarget;
 
       if (Game_FinishJudge.teamf == true)
       {
@@ -101,40 +100,40 @@ public partial class Game_PlayerCtrl : MonoBehaviour
         {
           do
           {
-            n1 = (n1 + 1) % Game_FinishJudge.plcpc;
-            if (n1 != plid && n1 != plid + 1
-                && plpOB.plList[n1].GetDie() == false) { break; }
-          } while (n1 != cptarget);
+            target = (target + 1) % Game_FinishJudge.plcpc;
+            if (target != plid && target != plid + 1
+                && plpOB.plList[target].GetDie() == false) { break; }
+          } while (target != cptarget);
         }
         else
         {
           do
           {
-            n1 = (n1 + 1) % Game_FinishJudge.plcpc;
-            if (n1 != plid - 1 && n1 != plid
-                && plpOB.plList[n1].GetDie() == false) { break; }
-          } while (n1 != cptarget);
+            target = (target + 1) % Game_FinishJudge.plcpc;
+            if (target != plid - 1 && target != plid
+                && plpOB.plList[target].GetDie() == false) { break; }
+          } while (target != cptarget);
         }
       }
       else
       {
         do
         {
-          n1 = (n1 + 1) % Game_FinishJudge.plcpc;
-          if (n1 != plid
-              && plpOB.plList[n1].GetDie() == false) { break; }
-        } while (n1 != cptarget);
+          target = (target + 1) % Game_FinishJudge.plcpc;
+          if (target != plid
+              && plpOB.plList[target].GetDie() == false) { break; }
+        } while (target != cptarget);
       }
 
       // Coming back to the dead target means no live opponent was found; -1 turns off all attack
       // and movement logic below.
-      if (n1 == cptarget)
+      if (target == cptarget)
       {
         cptarget = -1;
       }
       else
       {
-        cptarget = n1;
+        cptarget = target;
       }
     }
 
@@ -147,7 +146,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 
       // The returned flags say which move numbers are allowed this frame; every roll below repeats
       // until it lands on an allowed move.
-      an = PlayerCP_AttackSelect();
+      allowed = PlayerCP_AttackSelect();
 
       /*****************
       　防御/溜め動作
@@ -161,7 +160,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
       }
       else if (Game_PlayerBorn.plskill[plid] < Game_PlayerBorn.pfskillm[plid])
       {
-        if (plsrec == true && an[39] == false) { plsrec = false; }
+        if (plsrec == true && allowed[39] == false) { plsrec = false; }
       }
       else
       {
@@ -182,11 +181,11 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 
         // Difficulty sets the chance to act, because only rolls under 20 pass: comlevel 0 gives a
         // range of 370 (about 5%), comlevel 3 gives 100 (20%), comlevel 4 gives 20 (always).
-        n2 = UnityEngine.Random.Range(0, 20 + (350 - Title_ButtonCtrl.comlevel * 90));
+        roll = UnityEngine.Random.Range(0, 20 + (350 - Title_ButtonCtrl.comlevel * 90));
 
         // The fighter acts only when idle: no dash, step, jump start, air time, guard, charge,
         // damage, or attack numbered 5 or more.
-        if (n2 < 20 && pldash == false && pldashstt <= 0 && plbstep == false && plbstepstt <= 0
+        if (roll < 20 && pldash == false && pldashstt <= 0 && plbstep == false && plbstepstt <= 0
             && pljumpstt <= 0 && plairdt <= 0 && plattackn < 5 && plguardstt <= 0 && plsrec == false
             && pldamagen == 0)
         {
@@ -196,22 +195,22 @@ public partial class Game_PlayerCtrl : MonoBehaviour
             // Int Random.Range excludes its upper bound, so this gives -1..9; -1 ends the loop
             // without acting, which makes the retry loop finish even when neither 39 nor 40 is
             // allowed.
-            n2 = UnityEngine.Random.Range(-1, 10);
+            roll = UnityEngine.Random.Range(-1, 10);
 
-            if (n2 < 5)
+            if (roll < 5)
             {
-              n3 = 39;
+              move = 39;
             }
             else
             {
-              n3 = 40;
+              move = 40;
             }
-          } while (n2 != -1 && an[n3] == false);
+          } while (roll != -1 && allowed[move] == false);
 
-          if (n2 != -1)
+          if (roll != -1)
           {
             //溜め
-            if (n3 == 39)
+            if (move == 39)
             {
               // Charging drops the guard and sets plsrec; the next frame's plsrec check stops it
               // when the gauge fills.
@@ -221,7 +220,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
               plsrec = true;
             }
             //無敵
-            else if (n3 == 40)
+            else if (move == 40)
             {
 
               // Mathf.Sign returns 1 for 0, so a target at the same x counts as being on the
@@ -292,9 +291,9 @@ public partial class Game_PlayerCtrl : MonoBehaviour
         // Same difficulty gate as above; this branch runs when the target is in damage states
         // 2..8, near the end of an attack, standing after a dash for more than 2 frames, or
         // recovering from a skill.
-        n2 = UnityEngine.Random.Range(0, 20 + (350 - Title_ButtonCtrl.comlevel * 90));
+        roll = UnityEngine.Random.Range(0, 20 + (350 - Title_ButtonCtrl.comlevel * 90));
 
-        if (n2 < 20 && pldash == false && pldashstt <= 0 && plbstep == false && plbstepstt <= 0
+        if (roll < 20 && pldash == false && pldashstt <= 0 && plbstep == false && plbstepstt <= 0
             && pljumpstt <= 0 && plairdt <= 0 && plattackn < 5 && plguardstt <= 0 && plsrec == false
             && pldamagen == 0)
         {
@@ -304,53 +303,53 @@ public partial class Game_PlayerCtrl : MonoBehaviour
             // Range -1..319: 0..149 picks moves 2..4 in bands of 50, 150..199 a throw, 200..309
             // moves 6..16 in bands of 10, 310..314 charge and 315..319 invincible; -1 ends without
             // acting.
-            n2 = UnityEngine.Random.Range(-1, 320);
+            roll = UnityEngine.Random.Range(-1, 320);
 
             //弱１
-            if (n2 < 0)
+            if (roll < 0)
             {
-              n3 = 1;
+              move = 1;
             }
             //弱２
-            else if (n2 < 150)
+            else if (roll < 150)
             {
-              // For example n2 = 120 gives 120/50 + 2 = 4.
-              n3 = (n2 / 50) + 2;
+              // For example roll = 120 gives 120/50 + 2 = 4.
+              move = (roll / 50) + 2;
               // In the air the light-attack and throw bands fall back to move 2.
-              if (pljump == true) { n3 = 2; }
+              if (pljump == true) { move = 2; }
             }
             //投げ
-            else if (n2 < (150 + 50))
+            else if (roll < (150 + 50))
             {
-              n3 = 5;
-              if (pljump == true) { n3 = 2; }
+              move = 5;
+              if (pljump == true) { move = 2; }
             }
             //弱強
-            else if (n2 < (150 + 50 + 110))
+            else if (roll < (150 + 50 + 110))
             {
-              // For example n2 = 235 gives (235-200)/10 + 6 = 9, and in the air 9 + 11 = 20, so
+              // For example roll = 235 gives (235-200)/10 + 6 = 9, and in the air 9 + 11 = 20, so
               // the air versions are moves 17..27.
-              n3 = ((n2 - 150 - 50) / 10) + 6;
-              if (pljump == true) { n3 += (17 - 6); }
+              move = ((roll - 150 - 50) / 10) + 6;
+              if (pljump == true) { move += (17 - 6); }
             }
             //溜め
-            else if (n2 < (150 + 50 + 110 + 5))
+            else if (roll < (150 + 50 + 110 + 5))
             {
-              n3 = 39;
+              move = 39;
             }
             //無敵
             else
             {
-              n3 = 40;
+              move = 40;
             }
-          } while (n2 != -1 && an[n3] == false);
+          } while (roll != -1 && allowed[move] == false);
 
           //思考開始
-          if (n2 != -1)
+          if (roll != -1)
           {
 
             //溜め
-            if (n3 == 39)
+            if (move == 39)
             {
               anit[2] = 0;
 
@@ -358,7 +357,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
               plsrec = true;
             }
             //無敵
-            else if (n3 == 40)
+            else if (move == 40)
             {
 
               plhoko = (int)Mathf.Sign(plpOB.plList[cptarget].GetPos().x - plx);
@@ -407,7 +406,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
             {
 
               //投げ
-              if (n3 == 5)
+              if (move == 5)
               {
                 // HitThrow is called on the target before this fighter's own attack state is set.
                 plpOB.plList[cptarget].HitThrow(plid);
@@ -417,7 +416,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 
               CancelSkill();
 
-              plattackn = n3;
+              plattackn = move;
               plattackt = Game_PlayerBorn.pfatlength[plid, plattackn];
               plattackfg = Game_PlayerBorn.pfatfallguard[plid, plattackn];
               plattackid = (plattackid + 1) % 32;
@@ -435,79 +434,79 @@ public partial class Game_PlayerCtrl : MonoBehaviour
         // Against a guarding target, rolls 0..4 attack and rolls 5..104 try a throw; a higher
         // comlevel shrinks the range (805 at level 0, 265 at level 3), which makes both more
         // likely.
-        n2 = UnityEngine.Random.Range(0, 105 + (700 - Title_ButtonCtrl.comlevel * 180));
+        roll = UnityEngine.Random.Range(0, 105 + (700 - Title_ButtonCtrl.comlevel * 180));
 
 
         /**********
         　攻撃
         **********/
-        if (n2 < 5)
+        if (roll < 5)
         {
 
           if (pldash == true || pldashstt > 0 || plbstep == true || plbstepstt > 0
               || pljumpstt > 0 || plairdt > 0 || plattackn >= 5 || plguardstt > 0
               || plsrec == true || pldamagen != 0)
           {
-            // The goto leaves the attack choice but still runs the movement logic at CP_SkipWalk.
-            goto CP_SkipWalk;
+            // The goto leaves the attack choice but still runs the movement logic at CP_Walk.
+            goto CP_Walk;
           }
 
           do
           {
             // Range -1..414 puts 100 rolls on move 1, then bands match the branch above, shifted
             // by 100.
-            n2 = UnityEngine.Random.Range(-1, 415);
+            roll = UnityEngine.Random.Range(-1, 415);
 
             //弱１
-            if (n2 < 100)
+            if (roll < 100)
             {
-              n3 = 1;
+              move = 1;
             }
             //弱２
-            else if (n2 < (100 + 150))
+            else if (roll < (100 + 150))
             {
-              // For example n2 = 210 gives (210-100)/50 + 2 = 4.
-              n3 = (n2 - 100) / 50 + 2;
-              if (pljump == true) { n3 = 2; }
+              // For example roll = 210 gives (210-100)/50 + 2 = 4.
+              move = (roll - 100) / 50 + 2;
+              if (pljump == true) { move = 2; }
             }
             //投げ
-            else if (n2 < (100 + 150 + 50))
+            else if (roll < (100 + 150 + 50))
             {
-              n3 = 5;
-              if (pljump == true) { n3 = 2; }
+              move = 5;
+              if (pljump == true) { move = 2; }
             }
             //弱強
-            else if (n2 < (100 + 150 + 50 + 110))
+            else if (roll < (100 + 150 + 50 + 110))
             {
-              // For example n2 = 345 gives (345-300)/10 + 6 = 10.
-              n3 = ((n2 - 100 - 150 - 50) / 10) + 6;
-              if (pljump == true) { n3 += (17 - 6); }
+              // For example roll = 345 gives (345-300)/10 + 6 = 10.
+              move = ((roll - 100 - 150 - 50) / 10) + 6;
+              if (pljump == true) { move += (17 - 6); }
             }
             //溜め
-            else if (n2 < (100 + 150 + 50 + 110 + 5))
+            else if (roll < (100 + 150 + 50 + 110 + 5))
             {
-              n3 = 39;
+              move = 39;
             }
             //無敵
             else
             {
-              n3 = 40;
+              move = 40;
             }
-          } while (n2 != -1 && an[n3] == false);
+          } while (roll != -1 && allowed[move] == false);
 
           //思考開始
-          if (n2 != -1)
+          if (roll != -1)
           {
 
             //溜め
-            if (n3 == 39)
+            if (move == 39)
             {
               anit[2] = 0;
               plguard = false;
               plsrec = true;
             }
             //無敵
-            else if (n3 == 40)
+            else if (move == 40)
             {
               plhoko = (int)Mathf.Sign(plpOB.plList[cptarget].GetPos().x - plx);
               CancelSkill();
@@ -543,7 +542,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
             {
 
               //投げ
-              if (n3 == 5)
+              if (move == 5)
               {
                 plpOB.plList[cptarget].HitThrow(plid);
               }
@@ -552,7 +551,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 
               CancelSkill();
 
-              plattackn = n3;
+              plattackn = move;
               plattackt = Game_PlayerBorn.pfatlength[plid, plattackn];
               plattackfg = Game_PlayerBorn.pfatfallguard[plid, plattackn];
               plattackid = (plattackid + 1) % 32;
@@ -563,7 +562,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
         /**************
         　投げ警戒防御
         **************/
-        else if (n2 < 105)
+        else if (roll < 105)
         {
           // The listed characters get command throws (ground move 13, air move 24); the others try
           // only the normal throw 5.
@@ -611,13 +610,13 @@ public partial class Game_PlayerCtrl : MonoBehaviour
                     || plpOB.plList[cptarget].GetDamageNum() != 0
                     || plpOB.plList[cptarget].GetReversalTime() > 0)
                 {
-                  goto CP_SkipWalk;
+                  goto CP_Walk;
                 }
 
                 if (Game_PlayerBorn.pfatlength[plid, 5] <= 0
                     || Game_PlayerBorn.pfatcost[plid, 5] > Game_PlayerBorn.plskill[plid])
                 {
-                  goto CP_SkipWalk;
+                  goto CP_Walk;
                 }
                 plpOB.plList[cptarget].HitThrow(plid);
 
@@ -629,7 +628,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
                 plattackfg = Game_PlayerBorn.pfatfallguard[plid, plattackn];
                 plattackid = (plattackid + 1) % 32;
 
-                goto CP_SkipWalk;
+                goto CP_Walk;
               }
 
               //空中投げ
@@ -642,7 +641,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
                   || Game_PlayerBorn.pfatlength[plid, 24] <= 0
                   || Game_PlayerBorn.pfatcost[plid, 24] > Game_PlayerBorn.plskill[plid])
               {
-                goto CP_SkipWalk;
+                goto CP_Walk;
               }
 
               CancelSkill();
@@ -652,7 +651,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
               plattackfg = Game_PlayerBorn.pfatfallguard[plid, plattackn];
               plattackid = (plattackid + 1) % 32;
 
-              goto CP_SkipWalk;
+              goto CP_Walk;
 
             default:
               //直接投げ
@@ -664,13 +663,13 @@ public partial class Game_PlayerCtrl : MonoBehaviour
                   || plpOB.plList[cptarget].GetDamageNum() != 0
                   || plpOB.plList[cptarget].GetReversalTime() > 0)
               {
-                goto CP_SkipWalk;
+                goto CP_Walk;
               }
 
               if (Game_PlayerBorn.pfatlength[plid, 5] <= 0
                   || Game_PlayerBorn.pfatcost[plid, 5] > Game_PlayerBorn.plskill[plid])
               {
-                goto CP_SkipWalk;
+                goto CP_Walk;
               }
               plpOB.plList[cptarget].HitThrow(plid);
 
@@ -682,7 +681,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
               plattackfg = Game_PlayerBorn.pfatfallguard[plid, plattackn];
               plattackid = (plattackid + 1) % 32;
 
-              goto CP_SkipWalk;
+              goto CP_Walk;
           }
         }
       }
@@ -695,56 +694,56 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 
         // This is the fallback branch for any other target state; it uses the harder difficulty
         // range 20 + 700 - comlevel*180 with the same move table as the guard attack.
-        n2 = UnityEngine.Random.Range(0, 20 + (700 - Title_ButtonCtrl.comlevel * 180));
+        roll = UnityEngine.Random.Range(0, 20 + (700 - Title_ButtonCtrl.comlevel * 180));
 
-        if (n2 < 20 && pldash == false && pldashstt <= 0 && plbstep == false && plbstepstt <= 0
+        if (roll < 20 && pldash == false && pldashstt <= 0 && plbstep == false && plbstepstt <= 0
             && pljumpstt <= 0 && plairdt <= 0 && plattackn < 5 && plguardstt <= 0 && plsrec == false
             && pldamagen == 0)
         {
 
           do
           {
-            n2 = UnityEngine.Random.Range(-1, 415);
+            roll = UnityEngine.Random.Range(-1, 415);
 
             //弱１
-            if (n2 < 100)
+            if (roll < 100)
             {
-              n3 = 1;
+              move = 1;
             }
             //弱２
-            else if (n2 < (100 + 150))
+            else if (roll < (100 + 150))
             {
-              n3 = (n2 - 100) / 50 + 2;
-              if (pljump == true) { n3 = 2; }
+              move = (roll - 100) / 50 + 2;
+              if (pljump == true) { move = 2; }
             }
             //投げ
-            else if (n2 < (100 + 150 + 50))
+            else if (roll < (100 + 150 + 50))
             {
-              n3 = 5;
-              if (pljump == true) { n3 = 2; }
+              move = 5;
+              if (pljump == true) { move = 2; }
             }
             //弱強
-            else if (n2 < (100 + 150 + 50 + 110))
+            else if (roll < (100 + 150 + 50 + 110))
             {
-              n3 = ((n2 - 100 - 150 - 50) / 10) + 6;
-              if (pljump == true) { n3 += (17 - 6); }
+              move = ((roll - 100 - 150 - 50) / 10) + 6;
+              if (pljump == true) { move += (17 - 6); }
             }
             //溜め
-            else if (n2 < (100 + 150 + 50 + 110 + 5))
+            else if (roll < (100 + 150 + 50 + 110 + 5))
             {
-              n3 = 39;
+              move = 39;
             }
             //無敵
             else
             {
-              n3 = 40;
+              move = 40;
             }
-          } while (n2 != -1 && an[n3] == false);
+          } while (roll != -1 && allowed[move] == false);
 
-          if (n2 != -1)
+          if (roll != -1)
           {
             //溜め
-            if (n3 == 39)
+            if (move == 39)
             {
               anit[2] = 0;
 
@@ -752,7 +751,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
               plsrec = true;
             }
             //無敵
-            else if (n3 == 40)
+            else if (move == 40)
             {
               plhoko = (int)Mathf.Sign(plpOB.plList[cptarget].GetPos().x - plx);
 
@@ -798,7 +797,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
             {
 
               //投げ
-              if (n3 == 5)
+              if (move == 5)
               {
                 plpOB.plList[cptarget].HitThrow(plid);
               }
@@ -807,7 +806,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 
               CancelSkill();
 
-              plattackn = n3;
+              plattackn = move;
               plattackt = Game_PlayerBorn.pfatlength[plid, plattackn];
               plattackfg = Game_PlayerBorn.pfatfallguard[plid, plattackn];
               plattackid = (plattackid + 1) % 32;
@@ -821,7 +820,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
       ****************************/
 
 
-    CP_SkipWalk:;
+    CP_Walk:;
 
 
 
@@ -864,10 +863,10 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 
               // Plan weights out of 240: walk to point 80, chase 80, flee 20, forward dash 20,
               // back dash 5, back step 8, forward step 2, forward air dash 20, back air dash 5.
-              n2 = UnityEngine.Random.Range(0, 240);
+              roll = UnityEngine.Random.Range(0, 240);
 
               //止まる
-              if (n2 < 80)
+              if (roll < 80)
               {
                 cpwalk = 0;
                 cpwalkt = 240;
@@ -880,7 +879,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 
                 //前方へ
               }
-              else if (n2 < 80 + 80)
+              else if (roll < 80 + 80)
               {
                 cpwalk = 1;
                 cpwalkt = UnityEngine.Random.Range(40, 160);
@@ -900,7 +899,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 
                 //後方へ
               }
-              else if (n2 < 80 + 80 + 20)
+              else if (roll < 80 + 80 + 20)
               {
                 cpwalk = 2;
                 cpwalkt = UnityEngine.Random.Range(30, 120);
@@ -909,7 +908,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 
                 //前ダッシュ
               }
-              else if (n2 < 80 + 80 + 20 + 20)
+              else if (roll < 80 + 80 + 20 + 20)
               {
                 cpwalk = 3;
                 cpwalkt = UnityEngine.Random.Range(20, 80);
@@ -922,7 +921,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 
                 //後ダッシュ
               }
-              else if (n2 < 80 + 80 + 20 + 20 + 5)
+              else if (roll < 80 + 80 + 20 + 20 + 5)
               {
                 // The back dash uses the forward-dash plan (3) but faces away, so case 3 runs the
                 // fighter away from the target.
@@ -937,7 +936,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 
                 //後ステップ
               }
-              else if (n2 < 80 + 80 + 20 + 20 + 5 + 8)
+              else if (roll < 80 + 80 + 20 + 20 + 5 + 8)
               {
                 // Steps are replaced by a walk plan while plguardb is positive.
                 if (plguardb > 0)
@@ -967,7 +966,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
                 }
                 //前ステップ
               }
-              else if (n2 < 80 + 80 + 20 + 20 + 5 + 8 + 2)
+              else if (roll < 80 + 80 + 20 + 20 + 5 + 8 + 2)
               {
                 if (plguardb > 0)
                 {
@@ -994,7 +993,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
                 }
                 //前空中ダッシュ
               }
-              else if (n2 < 80 + 80 + 20 + 20 + 5 + 8 + 2 + 20)
+              else if (roll < 80 + 80 + 20 + 20 + 5 + 8 + 2 + 20)
               {
                 // Air dashes are allowed only with no attack active; otherwise a walk plan is used
                 // instead.
