@@ -23,7 +23,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 			this.bgFJ = GameObject.Find("BGParent_Main").GetComponent<Game_FinishJudge>();
 			this.soundM = GameObject.Find("SoundManager").GetComponent<SoundManager>();
 		}
-		Sprite[] array = Resources.LoadAll<Sprite>("Images/gplayer/pl_" + Game_PlayerBorn.plchara[this.plid]);
+		Sprite[] sprites = Resources.LoadAll<Sprite>("Images/gplayer/pl_" + Game_PlayerBorn.plchara[this.plid]);
 		for (int i = 0; i != 2; i++)
 		{
 			for (int j = 0; j != 8; j++)
@@ -35,7 +35,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 						// Array.Find returns null when no sprite has the name, so missing frames
 						// become null slots rather than errors. The break only leaves the inner k
 						// loop.
-						this.Chr[i, j, k] = Array.Find<Sprite>(array, (Sprite sprite) => sprite.name.Equals("pl_" + Game_PlayerBorn.plchara[this.plid] + "_" + i + "_" + j + "_" + k));
+						this.Chr[i, j, k] = Array.Find<Sprite>(sprites, (Sprite sprite) => sprite.name.Equals("pl_" + Game_PlayerBorn.plchara[this.plid] + "_" + i + "_" + j + "_" + k));
 					}
 					catch (Exception)
 					{

@@ -723,11 +723,11 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 										plreversalt = 4;
 									}
 									pldamagen = 0;
-									var a2 = 0;
-									while (a2 < 4)
+									var attacker = 0;
+									while (attacker < 4)
 									{
-										Game_PlayerBorn.plhitcombo[a2, plid] = 0;
-										a2++;
+										Game_PlayerBorn.plhitcombo[attacker, plid] = 0;
+										attacker++;
 									}
 									if (!pljump)
 									{
@@ -942,11 +942,11 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 									else
 									{
 										pldamagen = 0;
-										var a1 = 0;
-										while (a1 < 4)
+										var attacker = 0;
+										while (attacker < 4)
 										{
-											Game_PlayerBorn.plhitcombo[a1, plid] = 0;
-											a1++;
+											Game_PlayerBorn.plhitcombo[attacker, plid] = 0;
+											attacker++;
 										}
 										plcvx = 0f;
 										plcvy = 0f;
@@ -990,10 +990,10 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 		var shotf = chara == 0 || chara == 11 || chara == 3 || chara == 14 || chara == 24 || chara == 32 || chara == 43 || chara == 46;
 		// タメ1段階のフレーム数。段階は0～3で、エツハルだけ20フレームごと
 		// （Game_EffectBCtrl の GetShotCharge()/20 と /30 に合わせる）
-		var shots = 30;
+		var chargeframes = 30;
 		if (chara == 46)
 		{
-			shots = 20;
+			chargeframes = 20;
 		}
 		plattackt--;
 		// 長さ0で始まった攻撃（CPUの「無敵」などでその技がないとき）は出だしもなく下の0判定で終わる
@@ -1001,7 +1001,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 		//タメ中
 		if (shotf && plattackn == 8)
 		{
-			plshotc = Mathf.Min(plshotc + 1, shots * 3);
+			plshotc = Mathf.Min(plshotc + 1, chargeframes * 3);
 			if (first)
 			{
 				//溜めの光（攻撃8が終わると消える）
@@ -1286,7 +1286,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 				// タメ撃ちの発射はタメの段階が番号
 				if (shotf && g == 7)
 				{
-					idx = plshotc / shots;
+					idx = plshotc / chargeframes;
 				}
 				var a = 0;
 				while (a < order.Length)
@@ -1313,7 +1313,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 			// タメからの発射は発射の光（番号＝段階）
 			if (shotf && (plattackn == 7 || plattackn == 18) && plshotc > 0)
 			{
-				ebpOB.EffectBBorn(new int[]{ chara, 1, plshotc / shots }, plx, ply, plz, plhoko, plid, plattackn, 1, new float[5]);
+				ebpOB.EffectBBorn(new int[]{ chara, 1, plshotc / chargeframes }, plx, ply, plz, plhoko, plid, plattackn, 1, new float[5]);
 			}
 		}
 		if (plattackt == Game_PlayerBorn.pfatborntime[plid, plattackn])
