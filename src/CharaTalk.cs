@@ -39,7 +39,7 @@ public class CharaTalk : MonoBehaviour {
 	Text ttapTX;
 
 	//三角のオブジェクト
-	Transform triSR;
+	Transform triTR;
 
 	//SE，BGM管理オブジェクト
 	private SoundManager soundM;
@@ -57,7 +57,7 @@ public class CharaTalk : MonoBehaviour {
 		face1SR[1] = GameObject.Find("Face_1_B").GetComponent<SpriteRenderer>();
 		pictSR[0] = GameObject.Find("Picture_F").GetComponent<SpriteRenderer>();
 		pictSR[1] = GameObject.Find("Picture_B").GetComponent<SpriteRenderer>();
-		triSR = GameObject.Find("Talk_Tri").transform;
+		triTR = GameObject.Find("Talk_Tri").transform;
 		soundM = GameObject.Find("SoundManager").GetComponent<SoundManager>();
 
 		Sprite[] sprites = Resources.LoadAll<Sprite>("Images/story/");
@@ -167,7 +167,7 @@ public class CharaTalk : MonoBehaviour {
 		}
 
 		// tripos is in hundredths of a unit, e.g. 250 gives x 2.5, the position ResetCT uses.
-		triSR.position = new Vector3(tripos / 100f, triSR.position.y, triSR.position.z);
+		triTR.position = new Vector3(tripos / 100f, triTR.position.y, triTR.position.z);
 	}
 
 	/// <summary>
@@ -182,6 +182,6 @@ public class CharaTalk : MonoBehaviour {
 		face1SR[1].enabled = false;
 		pictSR[0].enabled = false;
 		pictSR[1].enabled = false;
-		triSR.position = new Vector3(2.5f, triSR.position.y, triSR.position.z);
+		triTR.position = new Vector3(2.5f, triTR.position.y, triTR.position.z);
 	}
 }

@@ -57,30 +57,30 @@ public class Game_EffectBBorn : MonoBehaviour
     //エフェクトを呼び出す
     public void EffectBBorn(int[] num, float x, float y, float z, int hoko,int playerid,int attacknum,int skillcolor, float[] settei)
     {
-        GameObject EBossoObj ;
+        GameObject objb ;
 
         // The pair num[0] == -1 and num[1] == 3 picks the shadow prefab.
         if (num[0] == -1 && num[1] == 3)
         {
             //エフェクトをロードして生成
-            EBossoObj = Instantiate(Resources.Load("Prefabs/Effect_Shadow")
+            objb = Instantiate(Resources.Load("Prefabs/Effect_Shadow")
             as GameObject);
 
         }
         else
         {
             //エフェクトをロードして生成
-            EBossoObj = Instantiate(Resources.Load("Prefabs/Effect")
+            objb = Instantiate(Resources.Load("Prefabs/Effect")
             as GameObject);
         }
 
         //親をWorldゲームオブジェクトに設定
-        EBossoObj.transform.parent = worldTR;
+        objb.transform.parent = worldTR;
 
         //リストにエフェクト情報を加える
         ebList.Add(new Game_EffectBCtrl());
         //エフェクトCtrlに値を渡す
-        ebList[ebList.Count - 1].EBorn(EBossoObj,num, x, y, z, hoko,playerid, attacknum, skillcolor, settei);
+        ebList[ebList.Count - 1].EBorn(objb,num, x, y, z, hoko,playerid, attacknum, skillcolor, settei);
 
     }
 

@@ -38,8 +38,8 @@ public class Game_FieldScrl : MonoBehaviour
     public void BGScr(bool bornf)
 {
 		bool[] plDief = {true, true, true, true};
-		int maxpos = 200;
-		int minpos = -200;
+		int minx = 200;
+		int maxx = -200;
 
 		for (int i = 0; i < plpOB.plList.Count; i++)
 		{
@@ -52,16 +52,15 @@ public class Game_FieldScrl : MonoBehaviour
 		{
 			if (!plDief[i])
 			{
-				// maxpos ends as the smallest x and minpos as the largest, each capped by its
-				// starting 200/-200.
-				maxpos = Mathf.Min(Mathf.RoundToInt(plpOB.plList[i].GetPos().x), maxpos);
-				minpos = Mathf.Max(Mathf.RoundToInt(plpOB.plList[i].GetPos().x), minpos);
+				// Starting at 200 and -200 caps minx from above and maxx from below.
+				minx = Mathf.Min(Mathf.RoundToInt(plpOB.plList[i].GetPos().x), minx);
+				maxx = Mathf.Max(Mathf.RoundToInt(plpOB.plList[i].GetPos().x), maxx);
 			}
 		}
 
         // Example: players at x 40 and 120 give a midpoint of 80. The result is kept within
         // -100..100.
-        scrxm = Mathf.Min(Mathf.Max(-100, (maxpos + minpos) / 2), 100);
+        scrxm = Mathf.Min(Mathf.Max(-100, (minx + maxx) / 2), 100);
         if (bornf)
         {//スタート時
             scrx = scrxm;

@@ -579,11 +579,11 @@ public class Game_FinishJudge : MonoBehaviour
                             if (sv_zanki[0] <= 0 || sv_zanki[1] <= 0) SceneManager.LoadScene("result_0"); else SceneManager.LoadScene("ready_0");
                             break;
                         case 4://tournament
-                            int tmpWnum;
+                            int winside;
                             // In team play, winner / 2 turns slots 0–1 into side 0 and slots 2–3
                             // into side 1.
-                            if (teamf){ tmpWnum = winner / 2; }
-                            else { tmpWnum = winner; }
+                            if (teamf){ winside = winner / 2; }
+                            else { winside = winner; }
                             switch (tn_zone)
                             {
                                 // Every entrant's tn_rank is cut as they win. A first-round win
@@ -591,18 +591,18 @@ public class Game_FinishJudge : MonoBehaviour
                                 // take 1. The equality checks find which entrant of a bracket half
                                 // is still at the expected value. Example: a value of 7 that wins
                                 // in round 2 becomes 5.
-                                case 0: if (tmpWnum == 0) { tn_rank[0] = tn_rank[0] - 4; } else { tn_rank[1] = tn_rank[1] - 4; } break;//round1
-                                case 1: if (tmpWnum == 0) { tn_rank[2] = tn_rank[2] - 4; } else { tn_rank[3] = tn_rank[3] - 4; } break;//round1
-                                case 2: if (tmpWnum == 0) { tn_rank[4] = tn_rank[4] - 4; } else { tn_rank[5] = tn_rank[5] - 4; } break;//round1
-                                case 3: if (tmpWnum == 0) { tn_rank[6] = tn_rank[6] - 4; } else { tn_rank[7] = tn_rank[7] - 4; } break;//round1
-                                case 4: if (tmpWnum == 0) { if (tn_rank[0] == 7) { tn_rank[0] = tn_rank[0] - 2; } else { tn_rank[1] = tn_rank[1] - 2; } } else { if (tn_rank[2] == 7) { tn_rank[2] = tn_rank[2] - 2; } else { tn_rank[3] = tn_rank[3] - 2; } } break;//round2
-                                case 5: if (tmpWnum == 0) { if (tn_rank[4] == 7) { tn_rank[4] = tn_rank[4] - 2; } else { tn_rank[5] = tn_rank[5] - 2; } } else { if (tn_rank[6] == 7) { tn_rank[6] = tn_rank[6] - 2; } else { tn_rank[7] = tn_rank[7] - 2; } } break;//round2
-                                case 6: if (tmpWnum == 0) { if (tn_rank[0] == 3) { tn_rank[0] = tn_rank[0] - 2; } else { tn_rank[1] = tn_rank[1] - 2; } } else { if (tn_rank[2] == 3) { tn_rank[2] = tn_rank[2] - 2; } else { tn_rank[3] = tn_rank[3] - 2; } } break;//final
-                                case 7: if (tmpWnum == 0) { if (tn_rank[4] == 3) { tn_rank[4] = tn_rank[4] - 2; } else { tn_rank[5] = tn_rank[5] - 2; } } else { if (tn_rank[6] == 3) { tn_rank[6] = tn_rank[6] - 2; } else { tn_rank[7] = tn_rank[7] - 2; } } break;//final
-                                case 8: if (tmpWnum == 0) { if (tn_rank[0] == 7) { tn_rank[0] = tn_rank[0] - 1; } else if (tn_rank[1] == 7) { tn_rank[1] = tn_rank[1] - 1; } else if (tn_rank[2] == 7) { tn_rank[2] = tn_rank[2] - 1; } else { tn_rank[3] = tn_rank[3] - 1; } } else { if (tn_rank[4] == 7) { tn_rank[4] = tn_rank[4] - 1; } else if (tn_rank[5] == 7) { tn_rank[5] = tn_rank[5] - 1; } else if (tn_rank[6] == 7) { tn_rank[6] = tn_rank[6] - 1; } else { tn_rank[7] = tn_rank[7] - 1; } } break;//finish
-                                case 9: if (tmpWnum == 0) { if (tn_rank[0] == 5) { tn_rank[0] = tn_rank[0] - 1; } else if (tn_rank[1] == 5) { tn_rank[1] = tn_rank[1] - 1; } else if (tn_rank[2] == 5) { tn_rank[2] = tn_rank[2] - 1; } else { tn_rank[3] = tn_rank[3] - 1; } } else { if (tn_rank[4] == 5) { tn_rank[4] = tn_rank[4] - 1; } else if (tn_rank[5] == 5) { tn_rank[5] = tn_rank[5] - 1; } else if (tn_rank[6] == 5) { tn_rank[6] = tn_rank[6] - 1; } else { tn_rank[7] = tn_rank[7] - 1; } } break;//finish
-                                case 10: if (tmpWnum == 0) { if (tn_rank[0] == 3) { tn_rank[0] = tn_rank[0] - 1; } else if (tn_rank[1] == 3) { tn_rank[1] = tn_rank[1] - 1; } else if (tn_rank[2] == 3) { tn_rank[2] = tn_rank[2] - 1; } else { tn_rank[3] = tn_rank[3] - 1; } } else { if (tn_rank[4] == 3) { tn_rank[4] = tn_rank[4] - 1; } else if (tn_rank[5] == 3) { tn_rank[5] = tn_rank[5] - 1; } else if (tn_rank[6] == 3) { tn_rank[6] = tn_rank[6] - 1; } else { tn_rank[7] = tn_rank[7] - 1; } } break;//finish
-                                case 11: if (tmpWnum == 0) { if (tn_rank[0] == 1) { tn_rank[0] = tn_rank[0] - 1; } else if (tn_rank[1] == 1) { tn_rank[1] = tn_rank[1] - 1; } else if (tn_rank[2] == 1) { tn_rank[2] = tn_rank[2] - 1; } else { tn_rank[3] = tn_rank[3] - 1; } } else { if (tn_rank[4] == 1) { tn_rank[4] = tn_rank[4] - 1; } else if (tn_rank[5] == 1) { tn_rank[5] = tn_rank[5] - 1; } else if (tn_rank[6] == 1) { tn_rank[6] = tn_rank[6] - 1; } else { tn_rank[7] = tn_rank[7] - 1; } } break;
+                                case 0: if (winside == 0) { tn_rank[0] = tn_rank[0] - 4; } else { tn_rank[1] = tn_rank[1] - 4; } break;//round1
+                                case 1: if (winside == 0) { tn_rank[2] = tn_rank[2] - 4; } else { tn_rank[3] = tn_rank[3] - 4; } break;//round1
+                                case 2: if (winside == 0) { tn_rank[4] = tn_rank[4] - 4; } else { tn_rank[5] = tn_rank[5] - 4; } break;//round1
+                                case 3: if (winside == 0) { tn_rank[6] = tn_rank[6] - 4; } else { tn_rank[7] = tn_rank[7] - 4; } break;//round1
+                                case 4: if (winside == 0) { if (tn_rank[0] == 7) { tn_rank[0] = tn_rank[0] - 2; } else { tn_rank[1] = tn_rank[1] - 2; } } else { if (tn_rank[2] == 7) { tn_rank[2] = tn_rank[2] - 2; } else { tn_rank[3] = tn_rank[3] - 2; } } break;//round2
+                                case 5: if (winside == 0) { if (tn_rank[4] == 7) { tn_rank[4] = tn_rank[4] - 2; } else { tn_rank[5] = tn_rank[5] - 2; } } else { if (tn_rank[6] == 7) { tn_rank[6] = tn_rank[6] - 2; } else { tn_rank[7] = tn_rank[7] - 2; } } break;//round2
+                                case 6: if (winside == 0) { if (tn_rank[0] == 3) { tn_rank[0] = tn_rank[0] - 2; } else { tn_rank[1] = tn_rank[1] - 2; } } else { if (tn_rank[2] == 3) { tn_rank[2] = tn_rank[2] - 2; } else { tn_rank[3] = tn_rank[3] - 2; } } break;//final
+                                case 7: if (winside == 0) { if (tn_rank[4] == 3) { tn_rank[4] = tn_rank[4] - 2; } else { tn_rank[5] = tn_rank[5] - 2; } } else { if (tn_rank[6] == 3) { tn_rank[6] = tn_rank[6] - 2; } else { tn_rank[7] = tn_rank[7] - 2; } } break;//final
+                                case 8: if (winside == 0) { if (tn_rank[0] == 7) { tn_rank[0] = tn_rank[0] - 1; } else if (tn_rank[1] == 7) { tn_rank[1] = tn_rank[1] - 1; } else if (tn_rank[2] == 7) { tn_rank[2] = tn_rank[2] - 1; } else { tn_rank[3] = tn_rank[3] - 1; } } else { if (tn_rank[4] == 7) { tn_rank[4] = tn_rank[4] - 1; } else if (tn_rank[5] == 7) { tn_rank[5] = tn_rank[5] - 1; } else if (tn_rank[6] == 7) { tn_rank[6] = tn_rank[6] - 1; } else { tn_rank[7] = tn_rank[7] - 1; } } break;//finish
+                                case 9: if (winside == 0) { if (tn_rank[0] == 5) { tn_rank[0] = tn_rank[0] - 1; } else if (tn_rank[1] == 5) { tn_rank[1] = tn_rank[1] - 1; } else if (tn_rank[2] == 5) { tn_rank[2] = tn_rank[2] - 1; } else { tn_rank[3] = tn_rank[3] - 1; } } else { if (tn_rank[4] == 5) { tn_rank[4] = tn_rank[4] - 1; } else if (tn_rank[5] == 5) { tn_rank[5] = tn_rank[5] - 1; } else if (tn_rank[6] == 5) { tn_rank[6] = tn_rank[6] - 1; } else { tn_rank[7] = tn_rank[7] - 1; } } break;//finish
+                                case 10: if (winside == 0) { if (tn_rank[0] == 3) { tn_rank[0] = tn_rank[0] - 1; } else if (tn_rank[1] == 3) { tn_rank[1] = tn_rank[1] - 1; } else if (tn_rank[2] == 3) { tn_rank[2] = tn_rank[2] - 1; } else { tn_rank[3] = tn_rank[3] - 1; } } else { if (tn_rank[4] == 3) { tn_rank[4] = tn_rank[4] - 1; } else if (tn_rank[5] == 3) { tn_rank[5] = tn_rank[5] - 1; } else if (tn_rank[6] == 3) { tn_rank[6] = tn_rank[6] - 1; } else { tn_rank[7] = tn_rank[7] - 1; } } break;//finish
+                                case 11: if (winside == 0) { if (tn_rank[0] == 1) { tn_rank[0] = tn_rank[0] - 1; } else if (tn_rank[1] == 1) { tn_rank[1] = tn_rank[1] - 1; } else if (tn_rank[2] == 1) { tn_rank[2] = tn_rank[2] - 1; } else { tn_rank[3] = tn_rank[3] - 1; } } else { if (tn_rank[4] == 1) { tn_rank[4] = tn_rank[4] - 1; } else if (tn_rank[5] == 1) { tn_rank[5] = tn_rank[5] - 1; } else if (tn_rank[6] == 1) { tn_rank[6] = tn_rank[6] - 1; } else { tn_rank[7] = tn_rank[7] - 1; } } break;
                             }
                             // tn_zone moves on after every bout, so each value from 0 to 11 is one
                             // fixed bracket match.

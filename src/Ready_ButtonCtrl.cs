@@ -17,7 +17,7 @@ public class Ready_ButtonCtrl : MonoBehaviour
     void Start()
     {
         int i, j;
-        Sprite[] temps;
+        Sprite[] sprites;
         int[] xsigns = { 1, 1, 1, 1 };
         int[] ltm = { 0, 0 };
 
@@ -478,7 +478,7 @@ public class Ready_ButtonCtrl : MonoBehaviour
             {
                 csvCB.CSVRead("Animes/pl_" + Game_PlayerBorn.plchara[i].ToString() + "/pl_" + Game_PlayerBorn.plchara[i].ToString());
             }
-            temps = Resources.LoadAll<Sprite>("Images/gplayer/pl_" + Game_PlayerBorn.plchara[i].ToString() + "/");
+            sprites = Resources.LoadAll<Sprite>("Images/gplayer/pl_" + Game_PlayerBorn.plchara[i].ToString() + "/");
 
             // Faces the fighter by yaw: xsigns 1 gives (-1+1)*90 = 0 degrees, xsigns -1 gives
             // (1+1)*90 = 180 degrees, so the two sides of the screen look at each other.
@@ -490,7 +490,7 @@ public class Ready_ButtonCtrl : MonoBehaviour
                 // so the order of the assignments decides what still gets applied.
                 try
                 {
-                    playerTR[i].Find("Pl_C_" + j.ToString()).GetComponent<SpriteRenderer>().sprite = System.Array.Find(temps, sprite => sprite.name.Equals("pl_" + Game_PlayerBorn.plchara[i].ToString() + "_0_" + csvCB.csvDatas[16 + j][0] + "_" + csvCB.csvDatas[16 + j][1]));
+                    playerTR[i].Find("Pl_C_" + j.ToString()).GetComponent<SpriteRenderer>().sprite = System.Array.Find(sprites, sprite => sprite.name.Equals("pl_" + Game_PlayerBorn.plchara[i].ToString() + "_0_" + csvCB.csvDatas[16 + j][0] + "_" + csvCB.csvDatas[16 + j][1]));
                     playerTR[i].Find("Pl_C_" + j.ToString()).GetComponent<SpriteRenderer>().flipX = (int.Parse(csvCB.csvDatas[16 + j][2]) == 1);
                     playerTR[i].Find("Pl_C_" + j.ToString()).GetComponent<SpriteRenderer>().flipY = (int.Parse(csvCB.csvDatas[16 + j][3]) == 1);
                     playerTR[i].Find("Pl_C_" + j.ToString()).transform.localRotation = Quaternion.Euler(new Vector3(0, 0, int.Parse(csvCB.csvDatas[16 + j][4]) * 90));
@@ -500,7 +500,7 @@ public class Ready_ButtonCtrl : MonoBehaviour
                     // 10 * 0.0001 = 0.001, signed by xsigns[i] so draw order stays right after the
                     // 180 degree turn.
                     playerTR[i].Find("Pl_C_" + j.ToString()).transform.localPosition = new Vector3(int.Parse(csvCB.csvDatas[16 + j][5]) * 0.005f, int.Parse(csvCB.csvDatas[16 + j][6]) * 0.005f, int.Parse(csvCB.csvDatas[16 + j][7]) * 0.0001f * xsigns[i]);
-                    playerTR[i].Find("Pl_C_" + (j + 16).ToString()).GetComponent<SpriteRenderer>().sprite = System.Array.Find(temps, sprite => sprite.name.Equals("pl_" + Game_PlayerBorn.plchara[i].ToString() + "_1_" + csvCB.csvDatas[16 + j][0] + "_" + csvCB.csvDatas[16 + j][1]));
+                    playerTR[i].Find("Pl_C_" + (j + 16).ToString()).GetComponent<SpriteRenderer>().sprite = System.Array.Find(sprites, sprite => sprite.name.Equals("pl_" + Game_PlayerBorn.plchara[i].ToString() + "_1_" + csvCB.csvDatas[16 + j][0] + "_" + csvCB.csvDatas[16 + j][1]));
                     playerTR[i].Find("Pl_C_" + (j + 16).ToString()).GetComponent<SpriteRenderer>().flipX = (int.Parse(csvCB.csvDatas[16 + j][2]) == 1);
                     playerTR[i].Find("Pl_C_" + (j + 16).ToString()).GetComponent<SpriteRenderer>().flipY = (int.Parse(csvCB.csvDatas[16 + j][3]) == 1);
                     playerTR[i].Find("Pl_C_" + (j + 16).ToString()).transform.localRotation = Quaternion.Euler(new Vector3(0, 0, int.Parse(csvCB.csvDatas[16 + j][4]) * 90));

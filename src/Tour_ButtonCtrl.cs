@@ -38,7 +38,7 @@ public class Tour_ButtonCtrl : MonoBehaviour
 	    }
 
 	    // icon・名前セット
-		var bs = Resources.LoadAll<Sprite>("Images/gsub/");
+		var sprites = Resources.LoadAll<Sprite>("Images/gsub/");
 		if(Game_FinishJudge.teamf)
 		{
 			for(int i = 0; i < 8; i++)
@@ -46,7 +46,7 @@ public class Tour_ButtonCtrl : MonoBehaviour
 				// Array.Find returns null when no sprite has the expected name, which leaves the
 				// icon blank instead of failing.
 				GameObject.Find("Icon_"+i).GetComponent<SpriteRenderer>().sprite
-					= System.Array.Find(bs,(sprite)=>sprite.name.Equals("iconteam_"+Game_FinishJudge.tn_team[i]));
+					= System.Array.Find(sprites,(sprite)=>sprite.name.Equals("iconteam_"+Game_FinishJudge.tn_team[i]));
 
 				// In team mode tn_plctrl[i,0] and [i,1] hold the two controller indices 0-3 of a
 				// team; the label lists the lower controller first, and a second index equal to
@@ -159,7 +159,7 @@ public class Tour_ButtonCtrl : MonoBehaviour
 			for(int i = 0; i < 8; i++)
 			{
 				GameObject.Find("Icon_"+i).GetComponent<SpriteRenderer>().sprite
-					= System.Array.Find(bs,(sprite)=>sprite.name.Equals("iconplayer_"+Game_FinishJudge.tn_plchara[i,0]));
+					= System.Array.Find(sprites,(sprite)=>sprite.name.Equals("iconplayer_"+Game_FinishJudge.tn_plchara[i,0]));
 
 				// In solo mode only the first controller index is used; indices outside 0-3 leave
 				// the label empty.
