@@ -78,7 +78,7 @@ public class Game_EffectABorn : MonoBehaviour {
 
 	//エフェクト誕生
 	public void EffectABorn(int[] num, float x, float y, float z, int hoko, int playerid, int attacknum, int skillcolor, float[] settei){
-		GameObject objb = Instantiate(Resources.Load("Prefabs/Effect") as GameObject) as GameObject;
+		GameObject objb = Instantiate(Resources.Load("Prefabs/Effect") as GameObject);
 		objb.transform.parent = worldTR;
 		eaList.Add(new Game_EffectACtrl());
 		// EBorn runs on the entry just added, always the last in the list.

@@ -5540,9 +5540,9 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 7: //周囲雷撃
 						chrn = new int[] { -1, 50, 51, 52 };
 						eaatoffsetrank = -1;
-						eatx = UnityEngine.Mathf.Cos((num[2] * 60) * Mathf.Deg2Rad) * 10f + 24f; //2D方向指定
+						eatx = Mathf.Cos((num[2] * 60) * Mathf.Deg2Rad) * 10f + 24f; //2D方向指定
 						eaty = 20f;
-						eatz = UnityEngine.Mathf.Sin((num[2] * 60) * Mathf.Deg2Rad) * 2f;
+						eatz = Mathf.Sin((num[2] * 60) * Mathf.Deg2Rad) * 2f;
 						break;
 				}
 				switch (num[1]) {
@@ -6117,8 +6117,8 @@ public class Game_EffectACtrl : MonoBehaviour {
 					case 8: //伸脚
 						chrn = new int[] { 37 };
 						eatlimit = 8;
-						eatx = UnityEngine.Mathf.Cos(((eat + (num[2] * 4)) * 18) * Mathf.Deg2Rad) * 20f + 24f; //2D方向指定
-						eaty = UnityEngine.Mathf.Sin(((eat + (num[2] * 4)) * 18) * Mathf.Deg2Rad) * 20f + 44f;
+						eatx = Mathf.Cos(((eat + (num[2] * 4)) * 18) * Mathf.Deg2Rad) * 20f + 24f; //2D方向指定
+						eaty = Mathf.Sin(((eat + (num[2] * 4)) * 18) * Mathf.Deg2Rad) * 20f + 44f;
 						eatz = 0;
 						hitr = new float[] { 0f,0f,0f,12f, 12f,20f };
 						break;

@@ -3933,7 +3933,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour {
 				// rz counts quarter turns about Z: 1 is 90 degrees, 3 is 270.
 				plcTR [k].localRotation = Quaternion.Euler (0, 0, chrlist_rz[anic % 100, k] * 90);
 				// Table units are 0.005 world units: px 40 becomes 0.2, py -20 becomes -0.1.
-				plcTR [k].localPosition = new Vector3 ((float)chrlist_px[anic % 100, k] * 0.005F, (float)chrlist_py[anic % 100, k] * 0.005F, 0);
+				plcTR [k].localPosition = new Vector3 (chrlist_px[anic % 100, k] * 0.005F, chrlist_py[anic % 100, k] * 0.005F, 0);
 				// Sorting order is 20 - pz: pz 0 gives 20, pz 5 gives 15, pz -10 gives 30. A
 				// larger pz draws further back.
 				plcSR [k].sortingOrder = 40 - (chrlist_pz [anic % 100, k] + 20);
@@ -3943,7 +3943,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour {
 				plcSR [k + 16].flipX = plcSR [k].flipX;
 				plcSR [k + 16].flipY = plcSR [k].flipY;
 				plcTR [k + 16].localRotation = plcTR [k].localRotation;
-				plcTR [k + 16].localPosition = new Vector3 ((float)chrlist_px[anic % 100, k] * 0.005F, (float)chrlist_py[anic % 100, k] * 0.005F, 0);
+				plcTR [k + 16].localPosition = new Vector3 (chrlist_px[anic % 100, k] * 0.005F, chrlist_py[anic % 100, k] * 0.005F, 0);
 				// The back copy normally sits at order 0, under front parts whose pz is below 20.
 				// While anief is set it moves to 40, not below any front part whose pz is -20 or
 				// more, so the flash colour covers the figure.

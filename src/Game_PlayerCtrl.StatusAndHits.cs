@@ -49,23 +49,11 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 		// other ids read their own table. Sprites above are still loaded under the unshifted id.
 		if (Game_PlayerBorn.plchara[this.plid] / 11 == 1)
 		{
-			csvreader.CSVRead(string.Concat(new object[]
-			{
-				"Animes/pl_",
-				Game_PlayerBorn.plchara[this.plid] - 11,
-				"/pl_",
-				Game_PlayerBorn.plchara[this.plid] - 11
-			}));
+			csvreader.CSVRead("Animes/pl_" + (Game_PlayerBorn.plchara[this.plid] - 11) + "/pl_" + (Game_PlayerBorn.plchara[this.plid] - 11));
 		}
 		else
 		{
-			csvreader.CSVRead(string.Concat(new string[]
-			{
-				"Animes/pl_",
-				Game_PlayerBorn.plchara[this.plid].ToString(),
-				"/pl_",
-				Game_PlayerBorn.plchara[this.plid].ToString()
-			}));
+			csvreader.CSVRead("Animes/pl_" + Game_PlayerBorn.plchara[this.plid] + "/pl_" + Game_PlayerBorn.plchara[this.plid]);
 		}
 		// Rows come in groups of 16, one group per first index of chrlist_*. Leftover rows beyond
 		// a full group are ignored. The arrays hold 45 groups, and one is kept for the end marker
@@ -104,23 +92,11 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 		{
 			if (Game_PlayerBorn.plchara[this.plid] / 11 == 1)
 			{
-				csvreader.CSVRead(string.Concat(new object[]
-				{
-					"Animes/pl_",
-					Game_PlayerBorn.plchara[this.plid] - 11,
-					"/ph_",
-					Game_PlayerBorn.plchara[this.plid] - 11
-				}));
+				csvreader.CSVRead("Animes/pl_" + (Game_PlayerBorn.plchara[this.plid] - 11) + "/ph_" + (Game_PlayerBorn.plchara[this.plid] - 11));
 			}
 			else
 			{
-				csvreader.CSVRead(string.Concat(new string[]
-				{
-					"Animes/pl_",
-					Game_PlayerBorn.plchara[this.plid].ToString(),
-					"/ph_",
-					Game_PlayerBorn.plchara[this.plid].ToString()
-				}));
+				csvreader.CSVRead("Animes/pl_" + Game_PlayerBorn.plchara[this.plid] + "/ph_" + Game_PlayerBorn.plchara[this.plid]);
 			}
 			for (int row = 0; row != csvreader.csvDatas.Count; row++)
 			{
@@ -577,7 +553,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 							// pldamaget / 5 is integer division. Example for damage 3 on the
 							// ground: t = 17, 17 / 5 = 3, so the speed is 3 * 1.75 + 0.75 = 6,
 							// pushed away from the facing.
-							this.plcvx = -((float)(this.pldamaget / 5) * 1.75f + 0.75f) * (float)this.plhoko;
+							this.plcvx = -((this.pldamaget / 5) * 1.75f + 0.75f) * this.plhoko;
 							this.plcvy = 0f;
 							this.plcvz = 0f;
 						}
@@ -586,8 +562,8 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 							// Airborne hits stun 10 longer than the same hit on the ground and add
 							// upward speed: level 2 gives 2.25, level 5 gives 4.5.
 							this.pldamaget = (this.pldamagen - 2) * 5 + 22;
-							this.plcvx = -((float)(this.pldamaget / 5) * 1.75f + 0.75f) * (float)this.plhoko;
-							this.plcvy = ((float)(this.pldamagen - 2) * 1f + 3f) * 0.75f;
+							this.plcvx = -((this.pldamaget / 5) * 1.75f + 0.75f) * this.plhoko;
+							this.plcvy = ((this.pldamagen - 2) * 1f + 3f) * 0.75f;
 							this.plcvz = 0f;
 						}
 						if (trace)
@@ -607,7 +583,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 						this.pljump = true;
 						this.pldamagel = true;
 						this.pldamaget = 1;
-						this.plcvx = -8f * (float)this.plhoko;
+						this.plcvx = -8f * this.plhoko;
 						this.plcvy = 6f;
 						this.plcvz = 0f;
 						if (trace)
@@ -626,7 +602,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 						this.pljump = true;
 						this.pldamagel = true;
 						this.pldamaget = 1;
-						this.plcvx = -1.25f * (float)this.plhoko;
+						this.plcvx = -1.25f * this.plhoko;
 						this.plcvy = 12f;
 						this.plcvz = 0f;
 						if (trace)
@@ -664,7 +640,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 						this.pljump = true;
 						this.pldamagel = true;
 						this.pldamaget = 2;
-						this.plcvx = -12.5f * (float)this.plhoko;
+						this.plcvx = -12.5f * this.plhoko;
 						this.plcvy = 0f;
 						this.plcvz = 0f;
 						// Lifting ply by 1 puts the fighter above the ground before this airborne
@@ -715,7 +691,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 		this.plreversalt = 0;
 		// The 24 frames of hit stop hold the fighter in place while the throw plays.
 		this.plhitstopt = 24;
-		this.plx = this.plpOB.plList[enemyid].GetPos().x + 24f * (float)this.plpOB.plList[enemyid].GetHoko();
+		this.plx = this.plpOB.plList[enemyid].GetPos().x + 24f * this.plpOB.plList[enemyid].GetHoko();
 		this.ply = this.plpOB.plList[enemyid].GetPos().y;
 		this.plz = this.plpOB.plList[enemyid].GetPos().z;
 		this.plcvx = 0f;

@@ -77,7 +77,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 			{
 				// Controller values 0 to 3 are human pads and read input. 4 is the computer and
 				// anything else is scripted, so those never touch the command buffers.
-				if (0 <= Game_PlayerBorn.plctrl[plid] & Game_PlayerBorn.plctrl[plid] < 4)
+				if (0 <= Game_PlayerBorn.plctrl[plid] && Game_PlayerBorn.plctrl[plid] < 4)
 				{
 					var a = 0;
 					while (a < 7)
@@ -555,7 +555,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 						}
 						else
 						{
-							if (0 <= Game_PlayerBorn.plctrl[plid] & Game_PlayerBorn.plctrl[plid] < 4)
+							if (0 <= Game_PlayerBorn.plctrl[plid] && Game_PlayerBorn.plctrl[plid] < 4)
 							{
 								PlayerPl();
 							}
@@ -656,7 +656,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 							pljumpstt--;
 							if (pljumpstt <= 0)
 							{
-								if (0 <= Game_PlayerBorn.plctrl[plid] & Game_PlayerBorn.plctrl[plid] < 4)
+								if (0 <= Game_PlayerBorn.plctrl[plid] && Game_PlayerBorn.plctrl[plid] < 4)
 								{
 									PlayerPl_JumpVec();
 								}
@@ -927,7 +927,7 @@ public partial class Game_PlayerCtrl : MonoBehaviour
 							{
 								// A fighter thrown into the air (states 6 to 9) either goes to the
 								// floor for 30 frames or recovers straight away on landing.
-								if (6 <= pldamagen & pldamagen < 10)
+								if (6 <= pldamagen && pldamagen < 10)
 								{
 									if (pldamagel)
 									{

@@ -201,8 +201,8 @@ public class Game_SpHitSp : MonoBehaviour
                                             if (eapOB.eaList[i].GetNum(0) == 30 && eapOB.eaList[i].GetNum(1) == 6 && eapOB.eaList[i].GetTime() < 3611) eapOB.eaList[i].SetTime(3611);
                                             if (eapOB.eaList[j].GetNum(0) == 30 && eapOB.eaList[j].GetNum(1) == 6 && eapOB.eaList[j].GetTime() < 3611) eapOB.eaList[j].SetTime(3611);
                                             /// Weak Stop
-                                            if ((((eapOB.eaList[i].GetNum(0) == 31 || eapOB.eaList[i].GetNum(0) == 53) && eapOB.eaList[i].GetNum(1) == 5) && eapOB.eaList[i].GetTime() < 31)) eapOB.eaList[i].SetTime(31);
-                                            if ((((eapOB.eaList[j].GetNum(0) == 31 || eapOB.eaList[j].GetNum(0) == 53) && eapOB.eaList[j].GetNum(1) == 5) && eapOB.eaList[j].GetTime() < 31)) eapOB.eaList[j].SetTime(31);
+                                            if (((eapOB.eaList[i].GetNum(0) == 31 || eapOB.eaList[i].GetNum(0) == 53) && eapOB.eaList[i].GetNum(1) == 5) && eapOB.eaList[i].GetTime() < 31) eapOB.eaList[i].SetTime(31);
+                                            if (((eapOB.eaList[j].GetNum(0) == 31 || eapOB.eaList[j].GetNum(0) == 53) && eapOB.eaList[j].GetNum(1) == 5) && eapOB.eaList[j].GetTime() < 31) eapOB.eaList[j].SetTime(31);
 
                                             /// Set Cancel Attack
                                             if (eapOB.eaList[i].GetNum(0) == 45 && eapOB.eaList[i].GetNum(1) == 7)

@@ -158,17 +158,17 @@ public class Title_ButtonCtrl : MonoBehaviour
 
         // Resetting by the full span of 1.68 keeps X inside -0.84 to 0.84, so the background
         // repeats without a jump if it tiles at that width.
-        if (scrx > (0.84f))
+        if (scrx > 0.84f)
         {
-            scrx -= (1.68f);
+            scrx -= 1.68f;
         }
 
         scry -= 0.00125f;
 
         // Y moves at half the X speed and wraps by 1.44 to stay inside -0.72 to 0.72.
-        if (scry <= (-0.72f))
+        if (scry <= -0.72f)
         {
-            scry += (1.44f);
+            scry += 1.44f;
         }
 
         // 背景位置情報を入力
@@ -211,7 +211,7 @@ public class Title_ButtonCtrl : MonoBehaviour
                 rogoSR[1].sprite = Chr[1];
                 // The second logo sprite is shown when rogoc % 4 is 2 or 3 and hidden when it is 0
                 // or 1, so it blinks every two frames until the counter reaches 0.
-                rogoSR[1].enabled = (2 <= (rogoc % 4)) ? true : false;
+                rogoSR[1].enabled = 2 <= rogoc % 4;
             }
         }
 

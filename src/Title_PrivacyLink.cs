@@ -14,7 +14,7 @@ public class Title_PrivacyLink : MonoBehaviour
 
             // The link only opens when the clicked collider belongs to this object. Clicks
             // elsewhere do nothing here.
-            if (col != null && col.gameObject.gameObject == gameObject)
+            if (col != null && col.gameObject == gameObject)
             {
                 Application.OpenURL("https://sampleworks.example/unity/privacy");
             }
