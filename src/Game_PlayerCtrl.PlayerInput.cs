@@ -1005,9 +1005,8 @@ public partial class Game_PlayerCtrl : MonoBehaviour {
 					plcvy = 0;
 					plcvz = 0;
 					if(plmoves > 0){
-						// When plmoves is above zero, speed drops to two thirds. Dividing before
-						// multiplying means integer values are truncated first; for example, 10
-						// gives 10/3*2 = 6.
+						// When plmoves is above zero, speed drops to two thirds; for example, 9
+						// gives 9/3*2 = 6.
 						plcvx = plcvx / 3 * 2;
 					}
 					cmd_hojoc[ 17 ] = 0;
